@@ -119,6 +119,7 @@ namespace LJ_QuestionnaireSystem
             this.SMaTooScriptBtn.Name = "SMaTooScriptBtn";
             this.SMaTooScriptBtn.Size = new System.Drawing.Size(75, 22);
             this.SMaTooScriptBtn.Text = "问卷管理";
+            this.SMaTooScriptBtn.Click += new System.EventHandler(this.SToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
@@ -132,6 +133,7 @@ namespace LJ_QuestionnaireSystem
             this.SAddToolScriptBtn.Name = "SAddToolScriptBtn";
             this.SAddToolScriptBtn.Size = new System.Drawing.Size(75, 22);
             this.SAddToolScriptBtn.Text = "添加问卷";
+            this.SAddToolScriptBtn.Click += new System.EventHandler(this.SNTStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
@@ -145,6 +147,7 @@ namespace LJ_QuestionnaireSystem
             this.SStatToolStriptBtn.Name = "SStatToolStriptBtn";
             this.SStatToolStriptBtn.Size = new System.Drawing.Size(75, 22);
             this.SStatToolStriptBtn.Text = "问卷统计";
+            this.SStatToolStriptBtn.Click += new System.EventHandler(this.SStatToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 
@@ -158,6 +161,7 @@ namespace LJ_QuestionnaireSystem
             this.AddStattoolStripButton1.Name = "AddStattoolStripButton1";
             this.AddStattoolStripButton1.Size = new System.Drawing.Size(75, 22);
             this.AddStattoolStripButton1.Text = "添加统计";
+            this.AddStattoolStripButton1.Click += new System.EventHandler(this.AddStatToolStripMenuItem_Click);
             // 
             // toolStripSeparator4
             // 
@@ -171,6 +175,7 @@ namespace LJ_QuestionnaireSystem
             this.StatUnitetoolStripButton1.Name = "StatUnitetoolStripButton1";
             this.StatUnitetoolStripButton1.Size = new System.Drawing.Size(75, 22);
             this.StatUnitetoolStripButton1.Text = "合并统计";
+            this.StatUnitetoolStripButton1.Click += new System.EventHandler(this.UStatToolStripMenuItem_Click);
             // 
             // toolStripSeparator11
             // 
@@ -184,6 +189,7 @@ namespace LJ_QuestionnaireSystem
             this.TMaToolScriptBtn.Name = "TMaToolScriptBtn";
             this.TMaToolScriptBtn.Size = new System.Drawing.Size(75, 22);
             this.TMaToolScriptBtn.Text = "题目管理";
+            this.TMaToolScriptBtn.Click += new System.EventHandler(this.TMaToolStripMenuItem_Click);
             // 
             // toolStripSeparator8
             // 
@@ -197,6 +203,7 @@ namespace LJ_QuestionnaireSystem
             this.TStorageToolStipBtn.Name = "TStorageToolStipBtn";
             this.TStorageToolStipBtn.Size = new System.Drawing.Size(75, 22);
             this.TStorageToolStipBtn.Text = "题库管理";
+            this.TStorageToolStipBtn.Click += new System.EventHandler(this.TSToolStripMenuItem_Click);
             // 
             // toolStripSeparator9
             // 
@@ -210,6 +217,7 @@ namespace LJ_QuestionnaireSystem
             this.TAddToolScriptBtn.Name = "TAddToolScriptBtn";
             this.TAddToolScriptBtn.Size = new System.Drawing.Size(75, 22);
             this.TAddToolScriptBtn.Text = "添加题目";
+            this.TAddToolScriptBtn.Click += new System.EventHandler(this.TAToolScriptMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
@@ -223,6 +231,7 @@ namespace LJ_QuestionnaireSystem
             this.DbBaktoolStripButton1.Name = "DbBaktoolStripButton1";
             this.DbBaktoolStripButton1.Size = new System.Drawing.Size(87, 22);
             this.DbBaktoolStripButton1.Text = "导出数据库";
+            this.DbBaktoolStripButton1.Click += new System.EventHandler(this.BakDbToolStripMenuItem_Click);
             // 
             // toolStripSeparator10
             // 
@@ -236,6 +245,7 @@ namespace LJ_QuestionnaireSystem
             this.RDbtoolStripButton1.Name = "RDbtoolStripButton1";
             this.RDbtoolStripButton1.Size = new System.Drawing.Size(87, 22);
             this.RDbtoolStripButton1.Text = "还原数据库";
+            this.RDbtoolStripButton1.Click += new System.EventHandler(this.RDbToolStripMenuItem_Click);
             // 
             // toolStripSeparator12
             // 
@@ -249,6 +259,7 @@ namespace LJ_QuestionnaireSystem
             this.HelpToolScriptBtn.Name = "HelpToolScriptBtn";
             this.HelpToolScriptBtn.Size = new System.Drawing.Size(51, 22);
             this.HelpToolScriptBtn.Text = "帮助";
+            this.HelpToolScriptBtn.Click += new System.EventHandler(this.HToolStripMenuItem_Click);
             // 
             // menuStrip1
             // 
@@ -281,6 +292,7 @@ namespace LJ_QuestionnaireSystem
             this.SNTStripMenuItem.Name = "SNTStripMenuItem";
             this.SNTStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.SNTStripMenuItem.Text = "添加问卷(&N)";
+            this.SNTStripMenuItem.Click += new System.EventHandler(this.SNTStripMenuItem_Click);
             // 
             // SToolStripMenuItem
             // 
@@ -288,6 +300,7 @@ namespace LJ_QuestionnaireSystem
             this.SToolStripMenuItem.Name = "SToolStripMenuItem";
             this.SToolStripMenuItem.Size = new System.Drawing.Size(152, 22);
             this.SToolStripMenuItem.Text = "问卷管理(&M)";
+            this.SToolStripMenuItem.Click += new System.EventHandler(this.SToolStripMenuItem_Click);
             // 
             // TToolStripMenuItem
             // 
@@ -305,6 +318,7 @@ namespace LJ_QuestionnaireSystem
             this.TAToolScriptMenuItem.Name = "TAToolScriptMenuItem";
             this.TAToolScriptMenuItem.Size = new System.Drawing.Size(142, 22);
             this.TAToolScriptMenuItem.Text = "添加题目(&N)";
+            this.TAToolScriptMenuItem.Click += new System.EventHandler(this.TAToolScriptMenuItem_Click);
             // 
             // TMaToolStripMenuItem
             // 
@@ -312,6 +326,7 @@ namespace LJ_QuestionnaireSystem
             this.TMaToolStripMenuItem.Name = "TMaToolStripMenuItem";
             this.TMaToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
             this.TMaToolStripMenuItem.Text = "题目管理(&T)";
+            this.TMaToolStripMenuItem.Click += new System.EventHandler(this.TMaToolStripMenuItem_Click);
             // 
             // TSToolStripMenuItem
             // 
@@ -319,6 +334,7 @@ namespace LJ_QuestionnaireSystem
             this.TSToolStripMenuItem.Name = "TSToolStripMenuItem";
             this.TSToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
             this.TSToolStripMenuItem.Text = "题库管理(&TS)";
+            this.TSToolStripMenuItem.Click += new System.EventHandler(this.TSToolStripMenuItem_Click);
             // 
             // ToolStripMenuItem
             // 
@@ -336,6 +352,7 @@ namespace LJ_QuestionnaireSystem
             this.AddStatToolStripMenuItem.Name = "AddStatToolStripMenuItem";
             this.AddStatToolStripMenuItem.Size = new System.Drawing.Size(137, 22);
             this.AddStatToolStripMenuItem.Text = "添加统计(&A)";
+            this.AddStatToolStripMenuItem.Click += new System.EventHandler(this.AddStatToolStripMenuItem_Click);
             // 
             // SStatToolStripMenuItem
             // 
@@ -343,6 +360,7 @@ namespace LJ_QuestionnaireSystem
             this.SStatToolStripMenuItem.Name = "SStatToolStripMenuItem";
             this.SStatToolStripMenuItem.Size = new System.Drawing.Size(137, 22);
             this.SStatToolStripMenuItem.Text = "问卷统计(&S)";
+            this.SStatToolStripMenuItem.Click += new System.EventHandler(this.SStatToolStripMenuItem_Click);
             // 
             // UStatToolStripMenuItem
             // 
@@ -350,6 +368,7 @@ namespace LJ_QuestionnaireSystem
             this.UStatToolStripMenuItem.Name = "UStatToolStripMenuItem";
             this.UStatToolStripMenuItem.Size = new System.Drawing.Size(137, 22);
             this.UStatToolStripMenuItem.Text = "合并统计(&U)";
+            this.UStatToolStripMenuItem.Click += new System.EventHandler(this.UStatToolStripMenuItem_Click);
             // 
             // DbtoolStripMenuItem1
             // 
@@ -366,6 +385,7 @@ namespace LJ_QuestionnaireSystem
             this.BakDbToolStripMenuItem.Name = "BakDbToolStripMenuItem";
             this.BakDbToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
             this.BakDbToolStripMenuItem.Text = "导出数据库(&O)";
+            this.BakDbToolStripMenuItem.Click += new System.EventHandler(this.BakDbToolStripMenuItem_Click);
             // 
             // RDbToolStripMenuItem
             // 
@@ -373,6 +393,7 @@ namespace LJ_QuestionnaireSystem
             this.RDbToolStripMenuItem.Name = "RDbToolStripMenuItem";
             this.RDbToolStripMenuItem.Size = new System.Drawing.Size(150, 22);
             this.RDbToolStripMenuItem.Text = "还原数据库(&R)";
+            this.RDbToolStripMenuItem.Click += new System.EventHandler(this.RDbToolStripMenuItem_Click);
             // 
             // WToolStripMenuItem
             // 
@@ -394,6 +415,7 @@ namespace LJ_QuestionnaireSystem
             this.SysMToolStripMenuItem.Name = "SysMToolStripMenuItem";
             this.SysMToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.SysMToolStripMenuItem.Text = "系统管理(&M)";
+            this.SysMToolStripMenuItem.Click += new System.EventHandler(this.SysMToolStripMenuItem_Click);
             // 
             // toolStripSeparator6
             // 
@@ -405,24 +427,28 @@ namespace LJ_QuestionnaireSystem
             this.CToolStripMenuItem.Name = "CToolStripMenuItem";
             this.CToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.CToolStripMenuItem.Text = "关闭当前窗口(&C)";
+            this.CToolStripMenuItem.Click += new System.EventHandler(this.CToolStripMenuItem_Click);
             // 
             // COtherToolStripMenuItem
             // 
             this.COtherToolStripMenuItem.Name = "COtherToolStripMenuItem";
             this.COtherToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.COtherToolStripMenuItem.Text = "关闭其它窗口(&Other)";
+            this.COtherToolStripMenuItem.Click += new System.EventHandler(this.COtherToolStripMenuItem_Click);
             // 
             // CAllToolStripMenuItem
             // 
             this.CAllToolStripMenuItem.Name = "CAllToolStripMenuItem";
             this.CAllToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.CAllToolStripMenuItem.Text = "关闭所有窗口(&All)";
+            this.CAllToolStripMenuItem.Click += new System.EventHandler(this.CAllToolStripMenuItem_Click);
             // 
             // EToolStripMenuItem
             // 
             this.EToolStripMenuItem.Name = "EToolStripMenuItem";
             this.EToolStripMenuItem.Size = new System.Drawing.Size(182, 22);
             this.EToolStripMenuItem.Text = "退出系统(&E)";
+            this.EToolStripMenuItem.Click += new System.EventHandler(this.EToolStripMenuItem_Click);
             // 
             // toolStripSeparator7
             // 
@@ -445,12 +471,14 @@ namespace LJ_QuestionnaireSystem
             this.HToolStripMenuItem.ShortcutKeys = System.Windows.Forms.Keys.F1;
             this.HToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
             this.HToolStripMenuItem.Text = "使用帮助(&H)";
+            this.HToolStripMenuItem.Click += new System.EventHandler(this.HToolStripMenuItem_Click);
             // 
             // AboutToolStripMenuItem
             // 
             this.AboutToolStripMenuItem.Name = "AboutToolStripMenuItem";
             this.AboutToolStripMenuItem.Size = new System.Drawing.Size(156, 22);
             this.AboutToolStripMenuItem.Text = "关于系统(&A)";
+            this.AboutToolStripMenuItem.Click += new System.EventHandler(this.AboutToolStripMenuItem_Click);
             // 
             // statusStrip1
             // 

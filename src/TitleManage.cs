@@ -250,6 +250,10 @@ namespace LJ_QuestionnaireSystem
                                             if (dboperate.ExcuteIntSql(dSql) > 0)
                                             {
                                                 dboperate.ExcuteSql(dRSql);
+
+                                                string evaluateSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
+                                                dboperate.ExcuteSql(evaluateSql);
+
                                                 MessageBox.Show("插入题库、删除成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
                                                 TMaDataGView.DataSource = null;
