@@ -244,28 +244,29 @@ namespace LJ_QuestionnaireSystem
             // on each rebind.
             DataGridViewLinkColumn PreViewColumn = new DataGridViewLinkColumn();
 
+            // Each link column joins the grid before its Text is set: under Mono the setter needs the grid.
+            SurveyDGridView.Columns.Add(PreViewColumn);
             PreViewColumn.Text = "预览问卷";
             PreViewColumn.Width = 60;
             PreViewColumn.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(PreViewColumn);
 
             DataGridViewLinkColumn EditColumn = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(EditColumn);
             EditColumn.Text = "编辑问卷";
             EditColumn.Width = 60;
             EditColumn.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(EditColumn);
 
             DataGridViewLinkColumn titleAddColumn = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(titleAddColumn);
             titleAddColumn.Text = "添加题目";
             titleAddColumn.Width = 60;
             titleAddColumn.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(titleAddColumn);
 
             DataGridViewLinkColumn deleteColumn = new DataGridViewLinkColumn();
+            SurveyDGridView.Columns.Add(deleteColumn);
             deleteColumn.Text = "删除";
             deleteColumn.Width = 35;
             deleteColumn.UseColumnTextForLinkValue = true;
-            SurveyDGridView.Columns.Add(deleteColumn);
 
             string sql = "Select id,Survey_Name,Survey_Sponsor,Survey_OutCount,Survey_Count,Survey_TitleCount,Survey_Datetime From Lj_survey";
             // pre is a row offset, not a page number. The paging handlers move it in steps of

@@ -398,34 +398,35 @@ namespace LJ_QuestionnaireSystem
             // shift the fixed indexes used elsewhere.
             TMaDataGView.Columns.Clear();
             DataGridViewLinkColumn detail = new DataGridViewLinkColumn();
+            // Each link column joins the grid before its Text is set: under Mono the setter needs the grid.
+            TMaDataGView.Columns.Add(detail);
             detail.Text = "查看题目";
             detail.Width = 60;
             detail.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(detail);
 
             DataGridViewLinkColumn edit = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(edit);
             edit.Text = "编辑题目";
             edit.Width = 60;
             edit.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(edit);
 
             DataGridViewLinkColumn up = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(up);
             up.Text = "上升";
             up.Width = 35;
             up.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(up);
 
             DataGridViewLinkColumn down = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(down);
             down.Text = "下降";
             down.Width = 35;
             down.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(down);
 
             DataGridViewLinkColumn delete = new DataGridViewLinkColumn();
+            TMaDataGView.Columns.Add(delete);
             delete.Text = "删除";
             delete.Width = 35;
             delete.UseColumnTextForLinkValue = true;
-            TMaDataGView.Columns.Add(delete);
 
             string strSql = "Select t.id,t.Title_Content,t.Title_Type,t.title_IsAddTSt,t.Title_Datetime From Lj_Title as t ,Lj_survey as s ";
             strSql += " Where t.Title_sid=s.id and s.id=" + Convert.ToInt32(sid) + " Order By title_order asc";

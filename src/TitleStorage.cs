@@ -41,29 +41,30 @@ namespace LJ_QuestionnaireSystem
             TStorageGView.Columns.Clear();
             //获取题目的超链接
             DataGridViewLinkColumn myLinkCol = new DataGridViewLinkColumn();
+            // Each link column joins the grid before its Text is set: under Mono the setter needs the grid.
+            TStorageGView.Columns.Add(myLinkCol as DataGridViewColumn);
             myLinkCol.Text = "查看题目";
             myLinkCol.Width = 60;
             // The link shows the column Text in every row instead of a cell value.
             myLinkCol.UseColumnTextForLinkValue = true;
-            TStorageGView.Columns.Add(myLinkCol as DataGridViewColumn);
             //添加题目编辑的超链接
             DataGridViewLinkColumn TEditCol = new DataGridViewLinkColumn();
+            TStorageGView.Columns.Add(TEditCol as DataGridViewColumn);
             TEditCol.Text = "编辑题目";
             TEditCol.Width = 60;
             TEditCol.UseColumnTextForLinkValue = true;
-            TStorageGView.Columns.Add(TEditCol as DataGridViewColumn);
             //插入到问卷的超链接
             DataGridViewLinkColumn TInsertCol = new DataGridViewLinkColumn();
+            TStorageGView.Columns.Add(TInsertCol as DataGridViewColumn);
             TInsertCol.Text = "插入到问卷";
             TInsertCol.Width = 72;
             TInsertCol.UseColumnTextForLinkValue = true;
-            TStorageGView.Columns.Add(TInsertCol as DataGridViewColumn);
             //删除题目的超链接
             DataGridViewLinkColumn TDeleteCol = new DataGridViewLinkColumn();
+            TStorageGView.Columns.Add(TDeleteCol as DataGridViewColumn);
             TDeleteCol.Text = "删除";
             TDeleteCol.Width = 35;
             TDeleteCol.UseColumnTextForLinkValue = true;
-            TStorageGView.Columns.Add(TDeleteCol as DataGridViewColumn);
             //根据菜单的类型来选择性绑定
             String SqlText = "";
             String SqlCount = "";
