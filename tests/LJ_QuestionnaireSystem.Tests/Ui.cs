@@ -48,7 +48,7 @@ namespace LJ_QuestionnaireSystem.Tests
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             if (!thread.Join(TimeSpan.FromSeconds(120)))
-                throw new TimeoutException("the test did not end");
+                throw new TimeoutException("the test did not end; messages: " + string.Join(" | ", ui.Messages) + "; windows: " + string.Join(", ", ui.Shown));
             if (error != null)
                 throw new Exception("test failed", error);
         }
@@ -110,14 +110,15 @@ namespace LJ_QuestionnaireSystem.Tests
             }
             else if (type.Name == "DialogForm")
             {
+                // The chosen file is handed to the dialog as its result: Mono's own dialog would
+                // first look for the folder it last showed, which may be gone.
                 object dialog = type.GetField("owner", Any).GetValue(form);
-                if (FileName == null)
+                if (FileName != null)
                 {
-                    form.DialogResult = DialogResult.Cancel;
-                    return;
+                    typeof(FileDialog).GetField("fileNames", Any).SetValue(dialog, new[] { FileName });
+                    typeof(FileDialog).GetField("disable_form_closed_event", Any).SetValue(dialog, true);
                 }
-                ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Any).GetValue(dialog)).Text = FileName;
-                ((Button)typeof(FileDialog).GetField("openSaveButton", Any).GetValue(dialog)).PerformClick();
+                form.DialogResult = FileName == null ? DialogResult.Cancel : DialogResult.OK;
             }
             else
             {
