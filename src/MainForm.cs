@@ -90,6 +90,7 @@ namespace LJ_QuestionnaireSystem
             {
                 try
                 {
+                    //数据库文件还不存在时先建库
                     new DbOperate();
                     File.Copy(DbOperate.DbFile, dlg.FileName, true);
                     MessageBox.Show("导出数据库成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Data;
 using System.Drawing;
 using System.Windows.Forms;
@@ -90,31 +91,32 @@ namespace LJ_QuestionnaireSystem
                 MessageBox.Show("此问卷还没有题目，不能统计！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            int chosen = 0;
+            //所选选项的编号
+            List<object> chosen = new List<object>();
             foreach (Control titleBox in TitlePanel.Controls)
             {
                 foreach (Control option in titleBox.Controls)
                 {
                     if ((option is RadioButton && ((RadioButton)option).Checked) || (option is CheckBox && ((CheckBox)option).Checked))
                     {
-                        chosen++;
+                        chosen.Add(option.Tag);
                     }
                 }
             }
-            if (chosen == 0)
+            if (chosen.Count == 0)
             {
                 MessageBox.Show("请至少选择一个选项！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
+            foreach (object resultId in chosen)
+            {
+                dboperate.ExcuteSql("Update Lj_Result Set Result_Count=Result_Count+1 Where id=?", resultId);
+            }
+            //清除选择，准备录入下一份
             foreach (Control titleBox in TitlePanel.Controls)
             {
                 foreach (Control option in titleBox.Controls)
                 {
-                    if ((option is RadioButton && ((RadioButton)option).Checked) || (option is CheckBox && ((CheckBox)option).Checked))
-                    {
-                        dboperate.ExcuteSql("Update Lj_Result Set Result_Count=Result_Count+1 Where id=?", option.Tag);
-                    }
-                    //清除选择，准备录入下一份
                     if (option is RadioButton) ((RadioButton)option).Checked = false;
                     if (option is CheckBox) ((CheckBox)option).Checked = false;
                 }

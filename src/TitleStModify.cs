@@ -114,7 +114,7 @@ namespace LJ_QuestionnaireSystem
 			this.TCancelBtn.BackColor = System.Drawing.Color.White;
 			this.TCancelBtn.DialogResult = System.Windows.Forms.DialogResult.Cancel;
 			this.TCancelBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.TCancelBtn.Location = new System.Drawing.Point(370, 438);
+			this.TCancelBtn.Location = new System.Drawing.Point(370, 378);
 			this.TCancelBtn.Name = "TCancelBtn";
 			this.TCancelBtn.Size = new System.Drawing.Size(58, 25);
 			this.TCancelBtn.TabIndex = 55;
@@ -125,7 +125,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.TSItemSubBtn.BackColor = System.Drawing.Color.White;
 			this.TSItemSubBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.TSItemSubBtn.Location = new System.Drawing.Point(194, 438);
+			this.TSItemSubBtn.Location = new System.Drawing.Point(194, 378);
 			this.TSItemSubBtn.Name = "TSItemSubBtn";
 			this.TSItemSubBtn.Size = new System.Drawing.Size(73, 25);
 			this.TSItemSubBtn.TabIndex = 54;
@@ -137,7 +137,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.TSItemAddBtn.BackColor = System.Drawing.Color.White;
 			this.TSItemAddBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.TSItemAddBtn.Location = new System.Drawing.Point(115, 438);
+			this.TSItemAddBtn.Location = new System.Drawing.Point(115, 378);
 			this.TSItemAddBtn.Name = "TSItemAddBtn";
 			this.TSItemAddBtn.Size = new System.Drawing.Size(73, 25);
 			this.TSItemAddBtn.TabIndex = 53;
@@ -149,7 +149,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.TModifyBtn.BackColor = System.Drawing.Color.White;
 			this.TModifyBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.TModifyBtn.Location = new System.Drawing.Point(293, 438);
+			this.TModifyBtn.Location = new System.Drawing.Point(293, 378);
 			this.TModifyBtn.Name = "TModifyBtn";
 			this.TModifyBtn.Size = new System.Drawing.Size(58, 25);
 			this.TModifyBtn.TabIndex = 52;
@@ -171,7 +171,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.label2.AutoSize = true;
 			this.label2.Font = new System.Drawing.Font("宋体", 10F);
-			this.label2.Location = new System.Drawing.Point(17, 143);
+			this.label2.Location = new System.Drawing.Point(17, 83);
 			this.label2.Name = "label2";
 			this.label2.Size = new System.Drawing.Size(77, 14);
 			this.label2.TabIndex = 49;
@@ -181,7 +181,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.panel1.AutoScroll = true;
 			this.panel1.Controls.Add(this.TItemContPanel);
-			this.panel1.Location = new System.Drawing.Point(100, 206);
+			this.panel1.Location = new System.Drawing.Point(100, 146);
 			this.panel1.Name = "panel1";
 			this.panel1.Size = new System.Drawing.Size(362, 219);
 			this.panel1.TabIndex = 47;
@@ -199,7 +199,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			this.label4.AutoSize = true;
 			this.label4.Font = new System.Drawing.Font("宋体", 10F);
-			this.label4.Location = new System.Drawing.Point(31, 210);
+			this.label4.Location = new System.Drawing.Point(31, 150);
 			this.label4.Name = "label4";
 			this.label4.Size = new System.Drawing.Size(63, 14);
 			this.label4.TabIndex = 46;
@@ -216,7 +216,7 @@ namespace LJ_QuestionnaireSystem
 			// 
 			// TRichTitleText
 			// 
-			this.TRichTitleText.Location = new System.Drawing.Point(98, 139);
+			this.TRichTitleText.Location = new System.Drawing.Point(98, 79);
 			this.TRichTitleText.Name = "TRichTitleText";
 			this.TRichTitleText.ScrollBars = System.Windows.Forms.RichTextBoxScrollBars.Vertical;
 			this.TRichTitleText.Size = new System.Drawing.Size(356, 59);
@@ -228,7 +228,7 @@ namespace LJ_QuestionnaireSystem
 			this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 12F);
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
-			this.ClientSize = new System.Drawing.Size(490, 475);
+			this.ClientSize = new System.Drawing.Size(490, 415);
 			this.Controls.Add(this.TCombBtn);
 			this.Controls.Add(this.TRichTitleText);
 			this.Controls.Add(this.label1);
@@ -240,7 +240,7 @@ namespace LJ_QuestionnaireSystem
 			this.Controls.Add(this.label2);
 			this.Controls.Add(this.panel1);
 			this.Controls.Add(this.label4);
-			this.MaximumSize = new System.Drawing.Size(498, 508);
+			this.MaximumSize = new System.Drawing.Size(498, 448);
 			this.Name = "TitleStModify";
 			this.TabText = "编辑题库题目";
 			this.Text = "编辑题库题目";
