@@ -351,6 +351,9 @@ namespace LJ_QuestionnaireSystem
             // The question grid is left as it was.
             SMListBox.DataSource = null;
             BindSList();
+            // As at load, the first survey is selected so that the links find SelectedValue.
+            if (SMListBox.Items.Count > 0)
+                SMListBox.SelectedIndex = 0;
         }
 
         //上一页

@@ -115,6 +115,25 @@ namespace LJ_QuestionnaireSystem.Tests
         }
 
         [Fact]
+        public void MoveATitleDownAfterRefresh()
+        {
+            Ui.Run(ui =>
+            {
+                int sid = Data.Survey("满意度调查");
+                int first = Data.Title(sid, "您的年级", "0", "大一");
+                int second = Data.Title(sid, "您的专业", "0", "文科");
+                MainForm main = ui.Show(new MainForm());
+                Ui.Field<ToolStripItem>(main, "TMaToolStripMenuItem").PerformClick();
+                TitleManage manage = (TitleManage)main.MdiChildren.Single();
+                Ui.Field<ToolStripItem>(manage, "RefToolStripBtn").PerformClick();
+                Ui.ClickCell(manage, "TMaDataGView", 3, 0);
+                Assert.Equal(new[] { "操作成功！" }, ui.Messages);
+                Assert.Equal(new[] { second.ToString(), first.ToString() }, Column("Select Title_Order From Lj_Title Where id In (?,?) Order By id", first, second));
+                Assert.Equal(new[] { manage }, main.MdiChildren);
+            });
+        }
+
+        [Fact]
         public void LookAtAndEditABankTitle()
         {
             Ui.Run(ui =>
