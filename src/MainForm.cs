@@ -45,6 +45,7 @@ namespace LJ_QuestionnaireSystem
         {
             TitleAdd tAddForm = new TitleAdd("");
             tAddForm.ShowDialog();
+            tAddForm.Dispose();
         }
 
         //题目管理
@@ -76,6 +77,7 @@ namespace LJ_QuestionnaireSystem
         {
             SurveyStUnite unite = new SurveyStUnite();
             unite.ShowDialog();
+            unite.Dispose();
         }
 
         //导出数据库

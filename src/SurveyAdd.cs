@@ -291,9 +291,13 @@ namespace LJ_QuestionnaireSystem
 			// forms.
 			string chkSql="Select Count(id) From Lj_Survey Where Survey_Name='"+SuName.Replace("'","''")+"'";
 			string SuPople=SPopleText.Text.Trim();
-			// Throws FormatException on a non-numeric or empty count. This happens before the
-			// empty-field check, so a bad count fails first.
-			int OutCount=Convert.ToInt32(OutCountTxt.Text.Trim());
+			// A count that is not a whole number is refused before the empty-field check.
+			int OutCount;
+			if(!int.TryParse(OutCountTxt.Text.Trim(),out OutCount))
+			{
+				MessageBox.Show("请输入正确的发放份数！","操作提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				return;
+			}
 			DateTime SDTime=SDTimePicker.Value;
 			string strsql="Insert into Lj_Survey (survey_Name,survey_Sponsor,survey_OutCount,survey_DateTime) ";
 			strsql+=" values('"+SuName.Replace("'","''")+"','"+SuPople.Replace("'","''")+"',"+OutCount+",'"+SDTime.ToShortDateString()+"')";

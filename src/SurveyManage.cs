@@ -340,6 +340,9 @@ namespace LJ_QuestionnaireSystem
         /// </summary>
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header comes with row -1 and is no link.
+            if (e.RowIndex < 0)
+                return;
             //为了方便，将列表单元格的value一律默认转换成string类型
             string headText = SurveyDGridView.CurrentCell.Value.ToString();
             // The survey id is read from the hidden column 4 of the clicked row.
@@ -355,6 +358,7 @@ namespace LJ_QuestionnaireSystem
                     {
                         SurveyPreview sPreview = new SurveyPreview(sid);
                         sPreview.ShowDialog();
+                        sPreview.Dispose();
                     }
                     else
                     {
@@ -368,6 +372,7 @@ namespace LJ_QuestionnaireSystem
                         SurveyModify sMFYForm = new SurveyModify(sid);
                         sMFYForm.Location = new Point(350, 500);
                         sMFYForm.ShowDialog();
+                        sMFYForm.Dispose();
                     }
                     else
                     {
@@ -381,6 +386,7 @@ namespace LJ_QuestionnaireSystem
                         TitleAdd tAddForm = new TitleAdd(sid);
                         tAddForm.Location = new Point(650, 500);
                         tAddForm.ShowDialog();
+                        tAddForm.Dispose();
                     }
                     else
                     {

@@ -263,7 +263,12 @@ namespace LJ_QuestionnaireSystem
 		{
 			string SuName=SNameText.Text.Trim();
 			string SuPople=SPopleText.Text.Trim();
-			int OutCount=Convert.ToInt32(OutCountTxt.Text.Trim());
+			int OutCount;
+			if(!int.TryParse(OutCountTxt.Text.Trim(),out OutCount))
+			{
+				MessageBox.Show("请输入正确的发放份数！","操作提示",MessageBoxButtons.OK,MessageBoxIcon.Warning);
+				return;
+			}
 			DateTime SDTime=SDTimePicker.Value;
 
 			if(SuName==""||SuPople=="")

@@ -362,8 +362,14 @@ namespace LJ_QuestionnaireSystem
                     range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                     range.ColumnWidth = 18;
                     range.RowHeight = 20;
+                    //设置试题单元格字体颜色、背景
+                    // Done before the question rows below, which lie in this range too.
+                    range = excelapp.get_Range(worksheet.Cells[5, 1], worksheet.Cells[listviewname.Items.Count + 5 + listviewname.Groups.Count, listviewname.Columns.Count]);
+                    range.Font.Name = "宋体";
+                    range.Font.Size = 12;
+                    range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
                     //设置题目单元格字体、大小、颜色、背景
-                    range = excelapp.get_Range(worksheet.Cells[4, 1], worksheet.Cells[5, 1]);
+                    range = excelapp.get_Range(worksheet.Cells[4, 1], worksheet.Cells[4, 1]);
                     range.Font.Name = "宋体";
                     range.Font.Size = 14;
                     range.Font.Bold = true;
@@ -382,11 +388,6 @@ namespace LJ_QuestionnaireSystem
                         range.Font.Bold = true;
                         range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
                     }
-                    //设置试题单元格字体颜色、背景
-                    range = excelapp.get_Range(worksheet.Cells[5, 1], worksheet.Cells[listviewname.Items.Count + 5 + listviewname.Groups.Count, listviewname.Columns.Count]);
-                    range.Font.Name = "宋体";
-                    range.Font.Size = 12;
-                    range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignLeft;
 
                     try
                     {
@@ -404,6 +405,7 @@ namespace LJ_QuestionnaireSystem
                         this.OutExcelBtn.Text = "导出到Excel";
                         this.BackBtn.Enabled = true;
                         MessageBox.Show("导出文件时出错,文件可能正被打开！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                        excelapp.Quit();
                         return;
                     }
                     // Quit ends the Excel instance started above, and GC.Collect lets the interop
@@ -546,9 +548,10 @@ namespace LJ_QuestionnaireSystem
             else
             {
                 MessageBox.Show("不存在本问卷，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
-                // The form closes right away when the survey row is not found, so the remaining
-                // labels keep their designer text.
-                this.Close();
+                // The form closes as soon as it loads when the survey row is not found, so the
+                // remaining labels keep their designer text. Closing here, before it is shown,
+                // would dispose it under its caller.
+                this.Load += delegate { this.Close(); };
             }
         }
         #endregion
@@ -567,6 +570,10 @@ namespace LJ_QuestionnaireSystem
             }
             catch (Exception)
             {
+                // The buttons are given back so that the user can export again.
+                this.OutExcelBtn.Enabled = true;
+                this.OutExcelBtn.Text = "导出到Excel";
+                this.BackBtn.Enabled = true;
                 MessageBox.Show("导出出错了，请重新导出！请在导出时不要点击打开的Excel表格！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
             }
         }

@@ -78,20 +78,22 @@ namespace LJ_QuestionnaireSystem
         //根据路径修改为错误提示
         private void StatDbFileTxt_TextChanged(object sender, EventArgs e)
         {
-            // Runs on every keystroke, so typing a path shows messages and repeats the copy for
-            // each partial value that ends in ".mdb". An empty box leaves the buttons as they
-            // were.
+            // While the user types in the box, the path is checked once, when the box loses
+            // focus; a path written from the dialog is checked at once. An empty box leaves the
+            // buttons as they were.
             if (StatDbFileTxt.Text.Trim() != "")
             {
                 SureUniteBtn.Enabled = true;
                 CancelBtn.Enabled = true;
+                if (StatDbFileTxt.Focused)
+                    return;
                 try
                 {
                     // Substring from LastIndexOf('.') keeps the extension with its dot, so "a.mdb"
-                    // gives ".mdb"; the comparison is case-sensitive, so ".MDB" is turned away. A
+                    // gives ".mdb"; the comparison ignores case, as the dialog's filter does. A
                     // name with no dot makes LastIndexOf return -1 and Substring throw, which the
                     // outer catch reports.
-                    if (StatDbFileTxt.Text.Trim().Substring(StatDbFileTxt.Text.Trim().LastIndexOf('.')) != ".mdb")//结尾如果不是.mdb
+                    if (StatDbFileTxt.Text.Trim().Substring(StatDbFileTxt.Text.Trim().LastIndexOf('.')).ToLower() != ".mdb")//结尾如果不是.mdb
                     {
                         MessageBox.Show("请输入或选择正确的数据库路径！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                         SureUniteBtn.Enabled = false;
@@ -102,8 +104,8 @@ namespace LJ_QuestionnaireSystem
                         string Db2FileName = "..\\..\\DataBase\\1.mdb";//存放地址自己定义，这种存放形式很危险，可能会由于权限不足而失败
                         try
                         {
-                            // The chosen file is copied over the fixed relative path on every
-                            // accepted edit, overwriting any earlier copy; the path resolves
+                            // The chosen file is copied over the fixed relative path each time
+                            // an accepted path is checked, overwriting any earlier copy; the path resolves
                             // against the working directory.
                             System.IO.File.Copy(StatDbFileTxt.Text.Trim(), Db2FileName, true);
                         }
@@ -380,6 +382,7 @@ namespace LJ_QuestionnaireSystem
             this.StatDbFileTxt.Size = new System.Drawing.Size(328, 23);
             this.StatDbFileTxt.TabIndex = 2;
             this.StatDbFileTxt.TextChanged += new System.EventHandler(this.StatDbFileTxt_TextChanged);
+            this.StatDbFileTxt.LostFocus += new System.EventHandler(this.StatDbFileTxt_TextChanged);
             // 
             // label1
             // 

@@ -57,6 +57,9 @@ namespace LJ_QuestionnaireSystem
 		
         private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header comes with row -1 and is no link.
+            if (e.RowIndex < 0)
+                return;
             // The clicked cell's text decides the action, so these case labels must stay identical
             // to the link column texts set in Bind.
             string opertion = TMaDataGView.CurrentCell.Value.ToString();
@@ -103,6 +106,7 @@ namespace LJ_QuestionnaireSystem
                             }
                             TitleLook tl = new TitleLook(pid, Convert.ToInt32(tid));
                             tl.ShowDialog();
+                            tl.Dispose();
                         }
                         break;
                     case "编辑题目":
@@ -113,6 +117,7 @@ namespace LJ_QuestionnaireSystem
                             {
                                 TitleModify tm = new TitleModify(pid, Convert.ToInt32(tid));
                                 tm.ShowDialog();
+                                tm.Dispose();
                             }
                             else
                             {
@@ -359,6 +364,9 @@ namespace LJ_QuestionnaireSystem
         //上一页
         private void PreLinkLab_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // With no survey in the list there is no page to turn.
+            if (SMListBox.SelectedValue == null)
+                return;
             // Offset and page number are clamped separately at the start, e.g. from offset 0 both
             // stay at 0 and 1.
             preIndex = preIndex - pageSize;
@@ -377,6 +385,9 @@ namespace LJ_QuestionnaireSystem
         //下一页
         private void NextLinkLab_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
+            // With no survey in the list there is no page to turn.
+            if (SMListBox.SelectedValue == null)
+                return;
             preIndex = preIndex + pageSize;
             // Stepping past the last record is undone, so the offset stays on the final page and
             // the page below is rebound unchanged.

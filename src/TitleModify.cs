@@ -454,6 +454,7 @@ namespace LJ_QuestionnaireSystem
 					// dismissed.
 					TitleLook TESLook=new TitleLook(sid,titleId);
 					TESLook.ShowDialog();
+					TESLook.Dispose();
 					this.Close();
 				}
 

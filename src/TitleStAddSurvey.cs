@@ -53,7 +53,12 @@ namespace LJ_QuestionnaireSystem
                 {
                     qtype = 2;
                 }
-            // If no surveys were bound, SelectedValue is null and Convert.ToInt32 gives 0.
+            // If no surveys were bound, SelectedValue is null and there is no survey to insert into.
+            if (SurveyComBox.SelectedValue == null)
+            {
+                MessageBox.Show("请先添加问卷！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                return;
+            }
             int sid = Convert.ToInt32(SurveyComBox.SelectedValue);
 
             DbOperate db = new DbOperate();

@@ -117,6 +117,9 @@ namespace LJ_QuestionnaireSystem
         //题目操作——查看、编辑、插入、删除
         private void TStorageGView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
+            // A click on a column header comes with row -1 and is no link.
+            if (e.RowIndex < 0)
+                return;
             String TypeText = TStorageGView.CurrentCell.Value.ToString();          //获取行类型
             // Reads the hidden id from column 4, which is valid only while the four link columns
             // stay first.
@@ -135,6 +138,7 @@ namespace LJ_QuestionnaireSystem
                         {
                             TitleLookStorage TLook = new TitleLookStorage(TitleId);
                             TLook.ShowDialog();
+                            TLook.Dispose();
                         }
                         else
                         {
@@ -150,6 +154,7 @@ namespace LJ_QuestionnaireSystem
                         {
                             TitleStModify TMy = new TitleStModify(Convert.ToInt32(TitleId));
                             TMy.ShowDialog();
+                            TMy.Dispose();
                         }
                         else
                         {
@@ -166,6 +171,7 @@ namespace LJ_QuestionnaireSystem
                         {
                             TitleStAddSurvey Tadd = new TitleStAddSurvey(dt.Rows[0][0].ToString(), dt.Rows[0][1].ToString(), dt.Rows[0][2].ToString());
                             Tadd.ShowDialog();
+                            Tadd.Dispose();
                         }
                         else
                         {
@@ -277,6 +283,7 @@ namespace LJ_QuestionnaireSystem
         {
             TitleStorageAdd TAdd = new TitleStorageAdd();
             TAdd.ShowDialog();
+            TAdd.Dispose();
         }
         #endregion
 

@@ -90,12 +90,20 @@ namespace LJ_QuestionnaireSystem.Tests
                 db.ExcuteSql("Update Lj_Survey Set Survey_Count=0");
 
                 MainForm main = ui.Show(new MainForm());
+                Form unite = null;
                 ui.Windows.Enqueue(form =>
                 {
-                    Ui.Type(form, "StatDbFileTxt", copy);
+                    unite = form;
+                    // Typed by hand: the path is checked once the box loses focus.
+                    TextBox path = Ui.Find<TextBox>(form, "StatDbFileTxt");
+                    path.Focus();
+                    foreach (char c in copy) path.Text += c;
+                    Ui.Find<Button>(form, "FindFolderBt").Focus();
                     Ui.Click(form, "SureUniteBtn");
                 });
                 Ui.Field<ToolStripItem>(main, "UStatToolStripMenuItem").PerformClick();
+                // Left to the finalizer, the closed window and its message boxes can end the program under Mono.
+                Assert.True(unite.IsDisposed);
                 Assert.Equal("大一=3,大二=4,数学=0;5,0", Counts());
                 Assert.False(File.Exists(Path.Combine(ui.DataBase, "1.mdb")));
 

@@ -40,10 +40,17 @@ namespace LJ_QuestionnaireSystem.Tests
                 Ui.Click(add, "SAddBtn");
                 Assert.Equal("请输入问卷名称或发起者！", ui.Messages.Single());
 
+                Ui.Type(add, "SNameText", "课程调查");
+                Ui.Type(add, "OutCountTxt", "十份");
+                Ui.Click(add, "SAddBtn");
+                Assert.Equal("请输入正确的发放份数！", ui.Messages.Last());
+                ui.Messages.Clear();
+                Ui.Type(add, "OutCountTxt", "0");
+
                 Ui.Type(add, "SNameText", "满意度调查");
                 Ui.Click(add, "SAddBtn");
                 Assert.True(Ui.Find<Label>(add, "IsExistSLab").Visible);
-                Assert.Single(ui.Messages);
+                Assert.Empty(ui.Messages);
                 Assert.Equal(1, new DbOperate().ExcuteScrSql("Select Count(*) From Lj_Survey"));
             });
         }
@@ -68,6 +75,7 @@ namespace LJ_QuestionnaireSystem.Tests
             {
                 int sid = Data.Survey("满意度调查", 10);
                 SurveyManage manage = ui.Show(new SurveyManage());
+                Ui.ClickHeader(manage, "SurveyDGridView", 0);
                 ui.Windows.Enqueue(form =>
                 {
                     Assert.Equal("满意度调查", Ui.Find<TextBox>(form, "SNameText").Text);
@@ -101,10 +109,13 @@ namespace LJ_QuestionnaireSystem.Tests
                     Ui.Type(form, "SNameText", "满意度调查");
                     Ui.Click(form, "SModifyBtn");
                     Assert.True(Ui.Find<Label>(form, "IsExistSLab").Visible);
+                    Ui.Type(form, "SNameText", "新调查");
+                    Ui.Type(form, "OutCountTxt", "");
+                    Ui.Click(form, "SModifyBtn");
                     form.Close();
                 });
                 Ui.ClickCell(manage, "SurveyDGridView", 1, 1);
-                Assert.Equal(new[] { "请输入问卷名称或发起者！" }, ui.Messages);
+                Assert.Equal(new[] { "请输入问卷名称或发起者！", "请输入正确的发放份数！" }, ui.Messages);
                 Assert.Equal("课程调查", new DbOperate().ExcuteStrScrSql("Select Survey_Name From Lj_Survey Where id=2"));
             });
         }
@@ -130,6 +141,22 @@ namespace LJ_QuestionnaireSystem.Tests
                 Assert.EndsWith("\t共有题目：2道", lines[1]);
                 Assert.Equal("发放问卷：10份\t统计问卷：0份\t统计率：0.00%", lines[2]);
                 Assert.Equal(new[] { "1.您的年级(单选题)", " 大一", " 大二", "2.您喜欢的课程(多选题)", " 数学", " 语文", " 英语" }, lines.Skip(3));
+
+                // Opening the file fails where no program opens it; the buttons come back all the same.
+                ui.Answers.Enqueue(DialogResult.Yes);
+                ui.Windows.Enqueue(form =>
+                {
+                    Ui.Click(form, "OutExcelBtn");
+                    Assert.Equal("导出到Excel", Ui.Find<Button>(form, "OutExcelBtn").Text);
+                    Assert.True(Ui.Find<Button>(form, "OutExcelBtn").Enabled && Ui.Find<Button>(form, "BackBtn").Enabled);
+                    form.Close();
+                });
+                Ui.ClickCell(manage, "SurveyDGridView", 0, 0);
+
+                // A survey deleted after the list was shown: the preview says so and closes.
+                ui.Messages.Clear();
+                new SurveyPreview((sid + 1).ToString()).ShowDialog();
+                Assert.Equal("不存在本问卷，或许已被删除，请点击上面的[刷新]按钮刷新一下列表！", ui.Messages.Single());
             });
         }
     }

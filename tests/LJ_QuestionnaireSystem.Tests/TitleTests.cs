@@ -94,7 +94,9 @@ namespace LJ_QuestionnaireSystem.Tests
                     Assert.Equal(new object[] { "数学", "语文", "英语" }, Ui.Find<ListBox>(form, "TItemListBox").Items.Cast<object>());
                     Ui.Click(form, "BackBtn");
                 });
-                Ui.ClickCell(ui.Show(new TitleManage()), "TMaDataGView", 0, 0);
+                TitleManage manage = ui.Show(new TitleManage());
+                Ui.ClickHeader(manage, "TMaDataGView", 0);
+                Ui.ClickCell(manage, "TMaDataGView", 0, 0);
                 Assert.Equal(typeof(TitleLook), ui.Shown.Single());
             });
         }
@@ -134,12 +136,25 @@ namespace LJ_QuestionnaireSystem.Tests
         }
 
         [Fact]
+        public void PageLinksWithoutSurveys()
+        {
+            Ui.Run(ui =>
+            {
+                TitleManage manage = ui.Show(new TitleManage());
+                Ui.ClickLink(manage, "NextLinkLab");
+                Ui.ClickLink(manage, "PreLinkLab");
+                Assert.Equal("共1/0页", Ui.Find<Label>(manage, "allPageLab").Text);
+            });
+        }
+
+        [Fact]
         public void LookAtAndEditABankTitle()
         {
             Ui.Run(ui =>
             {
                 new DbOperate().ExcuteSql("Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values('您的年级','单选题','大一,大二')");
                 TitleStorage storage = ui.Show(new TitleStorage());
+                Ui.ClickHeader(storage, "TStorageGView", 0);
                 ui.Windows.Enqueue(form =>
                 {
                     Assert.Equal("您的年级", Ui.Find<Label>(form, "TTitleLab").Text);
@@ -170,8 +185,7 @@ namespace LJ_QuestionnaireSystem.Tests
                     Fill(form, "您的年级", 0);
                     Ui.Click(form, "TAddBtn");
                 });
-                typeof(LinkLabel).GetMethod("OnLinkClicked", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)
-                    .Invoke(Ui.Find<LinkLabel>(storage, "StAddLinkLabel"), new object[] { new LinkLabelLinkClickedEventArgs(null) });
+                Ui.ClickLink(storage, "StAddLinkLabel");
                 Assert.Equal(typeof(TitleStorageAdd), ui.Shown.Single());
                 Assert.Equal(new[] { "您的年级|单选题|暂无选项" }, Column("Select TitleSt_Title || '|' || TitleSt_Type || '|' || TitleSt_TRContent From Lj_TitleStorage"));
             });

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -160,6 +161,22 @@ namespace LJ_QuestionnaireSystem.Tests
             DataGridView grid = Find<DataGridView>(root, gridName);
             grid.CurrentCell = grid[column, row];
             typeof(DataGridView).GetMethod("OnCellContentClick", Any).Invoke(grid, new object[] { new DataGridViewCellEventArgs(column, row) });
+        }
+
+        /// <summary>Clicks the header of the given grid column, which .NET's grid reports as a
+        /// content click on row -1 (Mono's grid does not report it, and its own raiser cannot).</summary>
+        public static void ClickHeader(Control root, string gridName, int column)
+        {
+            DataGridView grid = Find<DataGridView>(root, gridName);
+            object key = typeof(DataGridView).GetField("CellContentClickEvent", BindingFlags.Static | BindingFlags.NonPublic).GetValue(null);
+            EventHandlerList events = (EventHandlerList)typeof(Component).GetProperty("Events", Any).GetValue(grid, null);
+            events[key].DynamicInvoke(grid, new DataGridViewCellEventArgs(column, -1));
+        }
+
+        /// <summary>Clicks a link label.</summary>
+        public static void ClickLink(Control root, string name)
+        {
+            typeof(LinkLabel).GetMethod("OnLinkClicked", Any).Invoke(Find<LinkLabel>(root, name), new object[] { new LinkLabelLinkClickedEventArgs(null) });
         }
 
         /// <summary>Shows a window the way the program shows it and lets it load.</summary>
