@@ -26,36 +26,36 @@ namespace LJ_QuestionnaireSystem
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(MainForm));
             this.toolStrip1 = new System.Windows.Forms.ToolStrip();
-            this.SMaTooScriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.SMaToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator1 = new System.Windows.Forms.ToolStripSeparator();
-            this.SAddToolScriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.SAddToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
-            this.SStatToolStriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.SStatToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator3 = new System.Windows.Forms.ToolStripSeparator();
             this.AddStattoolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.StatUnitetoolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator11 = new System.Windows.Forms.ToolStripSeparator();
-            this.TMaToolScriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.TMaToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator8 = new System.Windows.Forms.ToolStripSeparator();
-            this.TStorageToolStipBtn = new System.Windows.Forms.ToolStripButton();
+            this.TStorageToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator9 = new System.Windows.Forms.ToolStripSeparator();
-            this.TAddToolScriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.TAddToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator5 = new System.Windows.Forms.ToolStripSeparator();
             this.DbBaktoolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator10 = new System.Windows.Forms.ToolStripSeparator();
             this.RDbtoolStripButton1 = new System.Windows.Forms.ToolStripButton();
             this.toolStripSeparator12 = new System.Windows.Forms.ToolStripSeparator();
-            this.HelpToolScriptBtn = new System.Windows.Forms.ToolStripButton();
+            this.HelpToolStripBtn = new System.Windows.Forms.ToolStripButton();
             this.menuStrip1 = new System.Windows.Forms.MenuStrip();
             this.WToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.SNTStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.TAToolScriptMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.TAToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TMaToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.TSToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.ToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.StatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.AddStatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.SStatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.UStatToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -85,69 +85,69 @@ namespace LJ_QuestionnaireSystem
             // toolStrip1
             // 
             this.toolStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.SMaTooScriptBtn,
+            this.SMaToolStripBtn,
             this.toolStripSeparator1,
-            this.SAddToolScriptBtn,
+            this.SAddToolStripBtn,
             this.toolStripSeparator2,
-            this.SStatToolStriptBtn,
+            this.SStatToolStripBtn,
             this.toolStripSeparator3,
             this.AddStattoolStripButton1,
             this.toolStripSeparator4,
             this.StatUnitetoolStripButton1,
             this.toolStripSeparator11,
-            this.TMaToolScriptBtn,
+            this.TMaToolStripBtn,
             this.toolStripSeparator8,
-            this.TStorageToolStipBtn,
+            this.TStorageToolStripBtn,
             this.toolStripSeparator9,
-            this.TAddToolScriptBtn,
+            this.TAddToolStripBtn,
             this.toolStripSeparator5,
             this.DbBaktoolStripButton1,
             this.toolStripSeparator10,
             this.RDbtoolStripButton1,
             this.toolStripSeparator12,
-            this.HelpToolScriptBtn});
+            this.HelpToolStripBtn});
             this.toolStrip1.Location = new System.Drawing.Point(0, 24);
             this.toolStrip1.Name = "toolStrip1";
             this.toolStrip1.Size = new System.Drawing.Size(916, 25);
             this.toolStrip1.TabIndex = 10;
             this.toolStrip1.Text = "toolStrip1";
             // 
-            // SMaTooScriptBtn
+            // SMaToolStripBtn
             // 
-            this.SMaTooScriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("SMaTooScriptBtn.Image")));
-            this.SMaTooScriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.SMaTooScriptBtn.Name = "SMaTooScriptBtn";
-            this.SMaTooScriptBtn.Size = new System.Drawing.Size(75, 22);
-            this.SMaTooScriptBtn.Text = "问卷管理";
-            this.SMaTooScriptBtn.Click += new System.EventHandler(this.SToolStripMenuItem_Click);
+            this.SMaToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("SMaToolStripBtn.Image")));
+            this.SMaToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.SMaToolStripBtn.Name = "SMaToolStripBtn";
+            this.SMaToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.SMaToolStripBtn.Text = "问卷管理";
+            this.SMaToolStripBtn.Click += new System.EventHandler(this.SToolStripMenuItem_Click);
             // 
             // toolStripSeparator1
             // 
             this.toolStripSeparator1.Name = "toolStripSeparator1";
             this.toolStripSeparator1.Size = new System.Drawing.Size(6, 25);
             // 
-            // SAddToolScriptBtn
+            // SAddToolStripBtn
             // 
-            this.SAddToolScriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("SAddToolScriptBtn.Image")));
-            this.SAddToolScriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.SAddToolScriptBtn.Name = "SAddToolScriptBtn";
-            this.SAddToolScriptBtn.Size = new System.Drawing.Size(75, 22);
-            this.SAddToolScriptBtn.Text = "添加问卷";
-            this.SAddToolScriptBtn.Click += new System.EventHandler(this.SNTStripMenuItem_Click);
+            this.SAddToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("SAddToolStripBtn.Image")));
+            this.SAddToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.SAddToolStripBtn.Name = "SAddToolStripBtn";
+            this.SAddToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.SAddToolStripBtn.Text = "添加问卷";
+            this.SAddToolStripBtn.Click += new System.EventHandler(this.SNTStripMenuItem_Click);
             // 
             // toolStripSeparator2
             // 
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(6, 25);
             // 
-            // SStatToolStriptBtn
+            // SStatToolStripBtn
             // 
-            this.SStatToolStriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("SStatToolStriptBtn.Image")));
-            this.SStatToolStriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.SStatToolStriptBtn.Name = "SStatToolStriptBtn";
-            this.SStatToolStriptBtn.Size = new System.Drawing.Size(75, 22);
-            this.SStatToolStriptBtn.Text = "问卷统计";
-            this.SStatToolStriptBtn.Click += new System.EventHandler(this.SStatToolStripMenuItem_Click);
+            this.SStatToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("SStatToolStripBtn.Image")));
+            this.SStatToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.SStatToolStripBtn.Name = "SStatToolStripBtn";
+            this.SStatToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.SStatToolStripBtn.Text = "问卷统计";
+            this.SStatToolStripBtn.Click += new System.EventHandler(this.SStatToolStripMenuItem_Click);
             // 
             // toolStripSeparator3
             // 
@@ -182,42 +182,42 @@ namespace LJ_QuestionnaireSystem
             this.toolStripSeparator11.Name = "toolStripSeparator11";
             this.toolStripSeparator11.Size = new System.Drawing.Size(6, 25);
             // 
-            // TMaToolScriptBtn
+            // TMaToolStripBtn
             // 
-            this.TMaToolScriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("TMaToolScriptBtn.Image")));
-            this.TMaToolScriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.TMaToolScriptBtn.Name = "TMaToolScriptBtn";
-            this.TMaToolScriptBtn.Size = new System.Drawing.Size(75, 22);
-            this.TMaToolScriptBtn.Text = "题目管理";
-            this.TMaToolScriptBtn.Click += new System.EventHandler(this.TMaToolStripMenuItem_Click);
+            this.TMaToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("TMaToolStripBtn.Image")));
+            this.TMaToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TMaToolStripBtn.Name = "TMaToolStripBtn";
+            this.TMaToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.TMaToolStripBtn.Text = "题目管理";
+            this.TMaToolStripBtn.Click += new System.EventHandler(this.TMaToolStripMenuItem_Click);
             // 
             // toolStripSeparator8
             // 
             this.toolStripSeparator8.Name = "toolStripSeparator8";
             this.toolStripSeparator8.Size = new System.Drawing.Size(6, 25);
             // 
-            // TStorageToolStipBtn
+            // TStorageToolStripBtn
             // 
-            this.TStorageToolStipBtn.Image = ((System.Drawing.Image)(resources.GetObject("TStorageToolStipBtn.Image")));
-            this.TStorageToolStipBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.TStorageToolStipBtn.Name = "TStorageToolStipBtn";
-            this.TStorageToolStipBtn.Size = new System.Drawing.Size(75, 22);
-            this.TStorageToolStipBtn.Text = "题库管理";
-            this.TStorageToolStipBtn.Click += new System.EventHandler(this.TSToolStripMenuItem_Click);
+            this.TStorageToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("TStorageToolStripBtn.Image")));
+            this.TStorageToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TStorageToolStripBtn.Name = "TStorageToolStripBtn";
+            this.TStorageToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.TStorageToolStripBtn.Text = "题库管理";
+            this.TStorageToolStripBtn.Click += new System.EventHandler(this.TSToolStripMenuItem_Click);
             // 
             // toolStripSeparator9
             // 
             this.toolStripSeparator9.Name = "toolStripSeparator9";
             this.toolStripSeparator9.Size = new System.Drawing.Size(6, 25);
             // 
-            // TAddToolScriptBtn
+            // TAddToolStripBtn
             // 
-            this.TAddToolScriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("TAddToolScriptBtn.Image")));
-            this.TAddToolScriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.TAddToolScriptBtn.Name = "TAddToolScriptBtn";
-            this.TAddToolScriptBtn.Size = new System.Drawing.Size(75, 22);
-            this.TAddToolScriptBtn.Text = "添加题目";
-            this.TAddToolScriptBtn.Click += new System.EventHandler(this.TAToolScriptMenuItem_Click);
+            this.TAddToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("TAddToolStripBtn.Image")));
+            this.TAddToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.TAddToolStripBtn.Name = "TAddToolStripBtn";
+            this.TAddToolStripBtn.Size = new System.Drawing.Size(75, 22);
+            this.TAddToolStripBtn.Text = "添加题目";
+            this.TAddToolStripBtn.Click += new System.EventHandler(this.TAToolStripMenuItem_Click);
             // 
             // toolStripSeparator5
             // 
@@ -252,14 +252,14 @@ namespace LJ_QuestionnaireSystem
             this.toolStripSeparator12.Name = "toolStripSeparator12";
             this.toolStripSeparator12.Size = new System.Drawing.Size(6, 25);
             // 
-            // HelpToolScriptBtn
+            // HelpToolStripBtn
             // 
-            this.HelpToolScriptBtn.Image = ((System.Drawing.Image)(resources.GetObject("HelpToolScriptBtn.Image")));
-            this.HelpToolScriptBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
-            this.HelpToolScriptBtn.Name = "HelpToolScriptBtn";
-            this.HelpToolScriptBtn.Size = new System.Drawing.Size(51, 22);
-            this.HelpToolScriptBtn.Text = "帮助";
-            this.HelpToolScriptBtn.Click += new System.EventHandler(this.HToolStripMenuItem_Click);
+            this.HelpToolStripBtn.Image = ((System.Drawing.Image)(resources.GetObject("HelpToolStripBtn.Image")));
+            this.HelpToolStripBtn.ImageTransparentColor = System.Drawing.Color.Magenta;
+            this.HelpToolStripBtn.Name = "HelpToolStripBtn";
+            this.HelpToolStripBtn.Size = new System.Drawing.Size(51, 22);
+            this.HelpToolStripBtn.Text = "帮助";
+            this.HelpToolStripBtn.Click += new System.EventHandler(this.HToolStripMenuItem_Click);
             // 
             // menuStrip1
             // 
@@ -267,7 +267,7 @@ namespace LJ_QuestionnaireSystem
             this.menuStrip1.Items.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.WToolStripMenuItem1,
             this.TToolStripMenuItem,
-            this.ToolStripMenuItem,
+            this.StatToolStripMenuItem,
             this.DbtoolStripMenuItem1,
             this.WToolStripMenuItem,
             this.HToolStripMenuItem1});
@@ -305,20 +305,20 @@ namespace LJ_QuestionnaireSystem
             // TToolStripMenuItem
             // 
             this.TToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.TAToolScriptMenuItem,
+            this.TAToolStripMenuItem,
             this.TMaToolStripMenuItem,
             this.TSToolStripMenuItem});
             this.TToolStripMenuItem.Name = "TToolStripMenuItem";
             this.TToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
             this.TToolStripMenuItem.Text = "题目(&T)";
             // 
-            // TAToolScriptMenuItem
+            // TAToolStripMenuItem
             // 
-            this.TAToolScriptMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("TAToolScriptMenuItem.Image")));
-            this.TAToolScriptMenuItem.Name = "TAToolScriptMenuItem";
-            this.TAToolScriptMenuItem.Size = new System.Drawing.Size(142, 22);
-            this.TAToolScriptMenuItem.Text = "添加题目(&N)";
-            this.TAToolScriptMenuItem.Click += new System.EventHandler(this.TAToolScriptMenuItem_Click);
+            this.TAToolStripMenuItem.Image = ((System.Drawing.Image)(resources.GetObject("TAToolStripMenuItem.Image")));
+            this.TAToolStripMenuItem.Name = "TAToolStripMenuItem";
+            this.TAToolStripMenuItem.Size = new System.Drawing.Size(142, 22);
+            this.TAToolStripMenuItem.Text = "添加题目(&N)";
+            this.TAToolStripMenuItem.Click += new System.EventHandler(this.TAToolStripMenuItem_Click);
             // 
             // TMaToolStripMenuItem
             // 
@@ -336,15 +336,15 @@ namespace LJ_QuestionnaireSystem
             this.TSToolStripMenuItem.Text = "题库管理(&TS)";
             this.TSToolStripMenuItem.Click += new System.EventHandler(this.TSToolStripMenuItem_Click);
             // 
-            // ToolStripMenuItem
+            // StatToolStripMenuItem
             // 
-            this.ToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
+            this.StatToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.AddStatToolStripMenuItem,
             this.SStatToolStripMenuItem,
             this.UStatToolStripMenuItem});
-            this.ToolStripMenuItem.Name = "ToolStripMenuItem";
-            this.ToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
-            this.ToolStripMenuItem.Text = "统计(&S)";
+            this.StatToolStripMenuItem.Name = "StatToolStripMenuItem";
+            this.StatToolStripMenuItem.Size = new System.Drawing.Size(57, 20);
+            this.StatToolStripMenuItem.Text = "统计(&S)";
             // 
             // AddStatToolStripMenuItem
             // 
@@ -538,36 +538,36 @@ namespace LJ_QuestionnaireSystem
         #endregion
 
         private System.Windows.Forms.ToolStrip toolStrip1;
-        private System.Windows.Forms.ToolStripButton SMaTooScriptBtn;
+        private System.Windows.Forms.ToolStripButton SMaToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
-        private System.Windows.Forms.ToolStripButton SAddToolScriptBtn;
+        private System.Windows.Forms.ToolStripButton SAddToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator2;
-        private System.Windows.Forms.ToolStripButton SStatToolStriptBtn;
+        private System.Windows.Forms.ToolStripButton SStatToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator3;
         private System.Windows.Forms.ToolStripButton AddStattoolStripButton1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripButton StatUnitetoolStripButton1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator11;
-        private System.Windows.Forms.ToolStripButton TMaToolScriptBtn;
+        private System.Windows.Forms.ToolStripButton TMaToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator8;
-        private System.Windows.Forms.ToolStripButton TStorageToolStipBtn;
+        private System.Windows.Forms.ToolStripButton TStorageToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator9;
-        private System.Windows.Forms.ToolStripButton TAddToolScriptBtn;
+        private System.Windows.Forms.ToolStripButton TAddToolStripBtn;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator5;
         private System.Windows.Forms.ToolStripButton DbBaktoolStripButton1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator10;
         private System.Windows.Forms.ToolStripButton RDbtoolStripButton1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator12;
-        private System.Windows.Forms.ToolStripButton HelpToolScriptBtn;
+        private System.Windows.Forms.ToolStripButton HelpToolStripBtn;
         private System.Windows.Forms.MenuStrip menuStrip1;
         private System.Windows.Forms.ToolStripMenuItem WToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem SNTStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem TToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem TAToolScriptMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem TAToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem TMaToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem TSToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem ToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem StatToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem AddStatToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem SStatToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem UStatToolStripMenuItem;

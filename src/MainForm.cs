@@ -41,7 +41,7 @@ namespace LJ_QuestionnaireSystem
         }
 
         //添加题目
-        private void TAToolScriptMenuItem_Click(object sender, EventArgs e)
+        private void TAToolStripMenuItem_Click(object sender, EventArgs e)
         {
             TitleAdd tAddForm = new TitleAdd("");
             tAddForm.ShowDialog();
@@ -131,7 +131,7 @@ namespace LJ_QuestionnaireSystem
         //系统管理
         private void SysMToolStripMenuItem_Click(object sender, EventArgs e)
         {
-            ShowChild(new SystemManage(new ToolStripMenuItem[] { WToolStripMenuItem1, TToolStripMenuItem, ToolStripMenuItem, DbtoolStripMenuItem1 }));
+            ShowChild(new SystemManage(new ToolStripMenuItem[] { WToolStripMenuItem1, TToolStripMenuItem, StatToolStripMenuItem, DbtoolStripMenuItem1 }));
         }
 
         //关闭当前窗口

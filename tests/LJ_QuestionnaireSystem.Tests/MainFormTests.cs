@@ -20,16 +20,16 @@ namespace LJ_QuestionnaireSystem.Tests
             Ui.Run(ui =>
             {
                 MainForm main = ui.Show(new MainForm());
-                string[] children = { "SNTStripMenuItem", "SMaTooScriptBtn", "TMaToolStripMenuItem", "TStorageToolStipBtn", "AddStattoolStripButton1", "SStatToolStripMenuItem" };
+                string[] children = { "SNTStripMenuItem", "SMaToolStripBtn", "TMaToolStripMenuItem", "TStorageToolStripBtn", "AddStattoolStripButton1", "SStatToolStripMenuItem" };
                 foreach (string item in children) Click(main, item);
                 Assert.Equal(new[] { typeof(SurveyAdd), typeof(SurveyManage), typeof(TitleManage), typeof(TitleStorage), typeof(SurveyStAdd), typeof(SurveyStat) },
                     main.MdiChildren.Select(f => f.GetType()));
 
-                Click(main, "TAddToolScriptBtn");
+                Click(main, "TAddToolStripBtn");
                 Click(main, "UStatToolStripMenuItem");
                 Assert.Equal(new[] { typeof(TitleAdd), typeof(SurveyStUnite) }, ui.Shown);
 
-                Click(main, "HelpToolScriptBtn");
+                Click(main, "HelpToolStripBtn");
                 Click(main, "AboutToolStripMenuItem");
                 Assert.Contains("[数据库]", ui.Messages[0]);
                 Assert.StartsWith("问卷调查管理系统\n当前版本:V2.0.5 Beta Copyright", ui.Messages[1]);
