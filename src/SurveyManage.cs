@@ -73,7 +73,7 @@ namespace LJ_QuestionnaireSystem
             this.SurveyDGridView.RowTemplate.Height = 23;
             this.SurveyDGridView.Size = new System.Drawing.Size(733, 434);
             this.SurveyDGridView.TabIndex = 1;
-            this.SurveyDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.SurveyDGridView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.SurveyDGridView_CellContentClick);
             // 
             // splitContainer1
             // 
@@ -338,7 +338,7 @@ namespace LJ_QuestionnaireSystem
         /// each link cell's value equal to its column Text, so these case labels must match the
         /// Text set in Bind.
         /// </summary>
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void SurveyDGridView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A click on a column header comes with row -1 and is no link.
             if (e.RowIndex < 0)

@@ -55,7 +55,7 @@ namespace LJ_QuestionnaireSystem
             allPageLab.Text = "共" + record + "/" + page + "页";
 		}
 		
-        private void dataGridView1_CellContentClick(object sender, DataGridViewCellEventArgs e)
+        private void TMaDataGView_CellContentClick(object sender, DataGridViewCellEventArgs e)
         {
             // A click on a column header comes with row -1 and is no link.
             if (e.RowIndex < 0)
@@ -705,7 +705,7 @@ namespace LJ_QuestionnaireSystem
             this.TMaDataGView.ScrollBars = System.Windows.Forms.ScrollBars.Vertical;
             this.TMaDataGView.Size = new System.Drawing.Size(528, 480);
             this.TMaDataGView.TabIndex = 4;
-            this.TMaDataGView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.dataGridView1_CellContentClick);
+            this.TMaDataGView.CellContentClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.TMaDataGView_CellContentClick);
             // 
             // NextLinkLab
             // 
