@@ -13,7 +13,7 @@ namespace LJ_QuestionnaireSystem
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		int i=0;
+		int itemNumber=0;
 		//数据访问类
 		DbOperate dboperate = new DbOperate();
 		private System.Windows.Forms.Label label1;
@@ -27,9 +27,9 @@ namespace LJ_QuestionnaireSystem
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.FlowLayoutPanel TItemContPanel;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.ComboBox TCombBtn;
+		private System.Windows.Forms.ComboBox TCombBox;
 		private System.Windows.Forms.RichTextBox TRichTitleText;
-		private System.Windows.Forms.ComboBox SCombBtn;
+		private System.Windows.Forms.ComboBox SCombBox;
 		private System.Windows.Forms.ComboBox IsStItemsCb;
 		private System.Windows.Forms.Label label7;
 
@@ -44,9 +44,9 @@ namespace LJ_QuestionnaireSystem
 			BindSurComb(sid);
 
 			//题目类型
-			TCombBtn.Items.Add("单选题");
-			TCombBtn.Items.Add("多选题");
-			TCombBtn.SelectedIndex=0;
+			TCombBox.Items.Add("单选题");
+			TCombBox.Items.Add("多选题");
+			TCombBox.SelectedIndex=0;
 
 			//默认不存入题库
 			IsStItemsCb.SelectedIndex=1;
@@ -85,9 +85,9 @@ namespace LJ_QuestionnaireSystem
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.TItemContPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.label4 = new System.Windows.Forms.Label();
-			this.TCombBtn = new System.Windows.Forms.ComboBox();
+			this.TCombBox = new System.Windows.Forms.ComboBox();
 			this.TRichTitleText = new System.Windows.Forms.RichTextBox();
-			this.SCombBtn = new System.Windows.Forms.ComboBox();
+			this.SCombBox = new System.Windows.Forms.ComboBox();
 			this.IsStItemsCb = new System.Windows.Forms.ComboBox();
 			this.label7 = new System.Windows.Forms.Label();
 			this.panel1.SuspendLayout();
@@ -209,14 +209,14 @@ namespace LJ_QuestionnaireSystem
 			this.label4.TabIndex = 46;
 			this.label4.Text = "备选项：";
 			// 
-			// TCombBtn
+			// TCombBox
 			// 
-			this.TCombBtn.FormattingEnabled = true;
-			this.TCombBtn.Location = new System.Drawing.Point(98, 81);
-			this.TCombBtn.Name = "TCombBtn";
-			this.TCombBtn.Size = new System.Drawing.Size(152, 20);
-			this.TCombBtn.TabIndex = 59;
-			this.TCombBtn.Text = "请选择题目类型";
+			this.TCombBox.FormattingEnabled = true;
+			this.TCombBox.Location = new System.Drawing.Point(98, 81);
+			this.TCombBox.Name = "TCombBox";
+			this.TCombBox.Size = new System.Drawing.Size(152, 20);
+			this.TCombBox.TabIndex = 59;
+			this.TCombBox.Text = "请选择题目类型";
 			// 
 			// TRichTitleText
 			// 
@@ -227,15 +227,15 @@ namespace LJ_QuestionnaireSystem
 			this.TRichTitleText.TabIndex = 58;
 			this.TRichTitleText.Text = "";
 			// 
-			// SCombBtn
+			// SCombBox
 			// 
-			this.SCombBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.SCombBtn.FormattingEnabled = true;
-			this.SCombBtn.Location = new System.Drawing.Point(98, 46);
-			this.SCombBtn.Name = "SCombBtn";
-			this.SCombBtn.Size = new System.Drawing.Size(330, 21);
-			this.SCombBtn.TabIndex = 57;
-			this.SCombBtn.Text = "请选择问卷";
+			this.SCombBox.Font = new System.Drawing.Font("宋体", 10F);
+			this.SCombBox.FormattingEnabled = true;
+			this.SCombBox.Location = new System.Drawing.Point(98, 46);
+			this.SCombBox.Name = "SCombBox";
+			this.SCombBox.Size = new System.Drawing.Size(330, 21);
+			this.SCombBox.TabIndex = 57;
+			this.SCombBox.Text = "请选择问卷";
 			// 
 			// IsStItemsCb
 			// 
@@ -266,9 +266,9 @@ namespace LJ_QuestionnaireSystem
 			this.ClientSize = new System.Drawing.Size(490, 475);
 			this.Controls.Add(this.IsStItemsCb);
 			this.Controls.Add(this.label7);
-			this.Controls.Add(this.TCombBtn);
+			this.Controls.Add(this.TCombBox);
 			this.Controls.Add(this.TRichTitleText);
-			this.Controls.Add(this.SCombBtn);
+			this.Controls.Add(this.SCombBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.TCancelBtn);
 			this.Controls.Add(this.TSItemSubBtn);
@@ -298,7 +298,7 @@ namespace LJ_QuestionnaireSystem
 		private void TitleAdd_Load(object sender, System.EventArgs e)
 		{
 			//初始化添加选项计数器
-			i=TItemContPanel.Controls.Count+1;
+			itemNumber=TItemContPanel.Controls.Count+1;
 		}
 
 		/// <summary>
@@ -309,9 +309,9 @@ namespace LJ_QuestionnaireSystem
 			TextBox SItemText=new TextBox();
 			SItemText.Width=342;
 			SItemText.Height=21;
-			SItemText.Text="("+i.ToString()+").";
+			SItemText.Text="("+itemNumber.ToString()+").";
 			TItemContPanel.Controls.Add(SItemText);
-			i++;
+			itemNumber++;
 		}
 
 		/// <summary>
@@ -323,7 +323,7 @@ namespace LJ_QuestionnaireSystem
 			if(delCount>=0)
 			{
 				TItemContPanel.Controls.RemoveAt(delCount);
-				i--;
+				itemNumber--;
 			}
 			else
 			{
@@ -344,8 +344,8 @@ namespace LJ_QuestionnaireSystem
 			}
 
 			//取得问卷的编号、题目类型和带类型的标题
-			int sid=Convert.ToInt32(SCombBtn.SelectedValue);
-			string type=TCombBtn.SelectedItem.ToString();
+			int sid=Convert.ToInt32(SCombBox.SelectedValue);
+			string type=TCombBox.SelectedItem.ToString();
 			string content=title+"("+type+")";
 
 			string sqlExist="Select Count(*) From Lj_Title Where Title_Content=? and Title_Sid=?";
@@ -358,7 +358,7 @@ namespace LJ_QuestionnaireSystem
 			//是否存入题库："0"为已存入
 			bool toStorage=IsStItemsCb.SelectedIndex==0;
 			string strInSql="Insert Into Lj_Title(Title_Sid,Title_Content,Title_Type,Title_IsAddTSt) Values(?,?,?,?)";
-			if(dboperate.ExcuteIntSql(strInSql,sid,content,TCombBtn.SelectedIndex.ToString(),toStorage?"0":"1")<=0)
+			if(dboperate.ExcuteIntSql(strInSql,sid,content,TCombBox.SelectedIndex.ToString(),toStorage?"0":"1")<=0)
 			{
 				MessageBox.Show("添加题目失败！","操作提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				return;
@@ -404,7 +404,7 @@ namespace LJ_QuestionnaireSystem
 			{
 				TRichTitleText.Text="";
 				TItemContPanel.Controls.Clear();
-				i=1;
+				itemNumber=1;
 			}
 			else
 			{
@@ -419,14 +419,14 @@ namespace LJ_QuestionnaireSystem
 		{
 			string strsql="Select id,Survey_Name From Lj_Survey";
 			DataTable cdtable=dboperate.GetDataTable(strsql);
-			SCombBtn.DataSource=cdtable;
-			SCombBtn.DisplayMember="Survey_Name";
-			SCombBtn.ValueMember="id";
+			SCombBox.DataSource=cdtable;
+			SCombBox.DisplayMember="Survey_Name";
+			SCombBox.ValueMember="id";
 			for(int i=0;i<cdtable.Rows.Count;i++)
 			{
 				if(cdtable.Rows[i]["id"].ToString()==sid)
 				{
-					SCombBtn.SelectedIndex=i;
+					SCombBox.SelectedIndex=i;
 				}
 			}
 		}

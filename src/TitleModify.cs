@@ -13,7 +13,7 @@ namespace LJ_QuestionnaireSystem
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		int i=0;
+		int itemNumber=0;
 		//数据访问类
 		DbOperate dboperate = new DbOperate();
 		private System.Windows.Forms.Label label1;
@@ -27,9 +27,9 @@ namespace LJ_QuestionnaireSystem
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.FlowLayoutPanel TItemContPanel;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.ComboBox TCombBtn;
+		private System.Windows.Forms.ComboBox TCombBox;
 		private System.Windows.Forms.RichTextBox TRichTitleText;
-		private System.Windows.Forms.ComboBox SCombBtn;
+		private System.Windows.Forms.ComboBox SCombBox;
 		private System.Windows.Forms.ComboBox IsStItemsCb;
 		private System.Windows.Forms.Label label7;
 
@@ -101,9 +101,9 @@ namespace LJ_QuestionnaireSystem
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.TItemContPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.label4 = new System.Windows.Forms.Label();
-			this.TCombBtn = new System.Windows.Forms.ComboBox();
+			this.TCombBox = new System.Windows.Forms.ComboBox();
 			this.TRichTitleText = new System.Windows.Forms.RichTextBox();
-			this.SCombBtn = new System.Windows.Forms.ComboBox();
+			this.SCombBox = new System.Windows.Forms.ComboBox();
 			this.IsStItemsCb = new System.Windows.Forms.ComboBox();
 			this.label7 = new System.Windows.Forms.Label();
 			this.panel1.SuspendLayout();
@@ -225,14 +225,14 @@ namespace LJ_QuestionnaireSystem
 			this.label4.TabIndex = 46;
 			this.label4.Text = "备选项：";
 			// 
-			// TCombBtn
+			// TCombBox
 			// 
-			this.TCombBtn.FormattingEnabled = true;
-			this.TCombBtn.Location = new System.Drawing.Point(98, 81);
-			this.TCombBtn.Name = "TCombBtn";
-			this.TCombBtn.Size = new System.Drawing.Size(152, 20);
-			this.TCombBtn.TabIndex = 59;
-			this.TCombBtn.Text = "请选择题目类型";
+			this.TCombBox.FormattingEnabled = true;
+			this.TCombBox.Location = new System.Drawing.Point(98, 81);
+			this.TCombBox.Name = "TCombBox";
+			this.TCombBox.Size = new System.Drawing.Size(152, 20);
+			this.TCombBox.TabIndex = 59;
+			this.TCombBox.Text = "请选择题目类型";
 			// 
 			// TRichTitleText
 			// 
@@ -243,15 +243,15 @@ namespace LJ_QuestionnaireSystem
 			this.TRichTitleText.TabIndex = 58;
 			this.TRichTitleText.Text = "";
 			// 
-			// SCombBtn
+			// SCombBox
 			// 
-			this.SCombBtn.Font = new System.Drawing.Font("宋体", 10F);
-			this.SCombBtn.FormattingEnabled = true;
-			this.SCombBtn.Location = new System.Drawing.Point(98, 46);
-			this.SCombBtn.Name = "SCombBtn";
-			this.SCombBtn.Size = new System.Drawing.Size(330, 21);
-			this.SCombBtn.TabIndex = 57;
-			this.SCombBtn.Text = "请选择问卷";
+			this.SCombBox.Font = new System.Drawing.Font("宋体", 10F);
+			this.SCombBox.FormattingEnabled = true;
+			this.SCombBox.Location = new System.Drawing.Point(98, 46);
+			this.SCombBox.Name = "SCombBox";
+			this.SCombBox.Size = new System.Drawing.Size(330, 21);
+			this.SCombBox.TabIndex = 57;
+			this.SCombBox.Text = "请选择问卷";
 			// 
 			// IsStItemsCb
 			// 
@@ -282,9 +282,9 @@ namespace LJ_QuestionnaireSystem
 			this.ClientSize = new System.Drawing.Size(490, 475);
 			this.Controls.Add(this.IsStItemsCb);
 			this.Controls.Add(this.label7);
-			this.Controls.Add(this.TCombBtn);
+			this.Controls.Add(this.TCombBox);
 			this.Controls.Add(this.TRichTitleText);
-			this.Controls.Add(this.SCombBtn);
+			this.Controls.Add(this.SCombBox);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.TCancelBtn);
 			this.Controls.Add(this.TSItemSubBtn);
@@ -314,7 +314,7 @@ namespace LJ_QuestionnaireSystem
 		private void TitleModify_Load(object sender, System.EventArgs e)
 		{
 			//初始化添加选项计数器
-			i=TItemContPanel.Controls.Count+1;
+			itemNumber=TItemContPanel.Controls.Count+1;
 		}
 
 		/// <summary>
@@ -325,9 +325,9 @@ namespace LJ_QuestionnaireSystem
 			TextBox SItemText=new TextBox();
 			SItemText.Width=342;
 			SItemText.Height=21;
-			SItemText.Text="("+i.ToString()+").";
+			SItemText.Text="("+itemNumber.ToString()+").";
 			TItemContPanel.Controls.Add(SItemText);
-			i++;
+			itemNumber++;
 		}
 
 		/// <summary>
@@ -341,11 +341,11 @@ namespace LJ_QuestionnaireSystem
 				TItemContPanel.Controls.RemoveAt(delCount);
 				// Keeps the option numbering in step with the number of boxes, so the next added
 				// box reuses the removed number.
-				i--;
+				itemNumber--;
 			}
 			else
 			{
-				MessageBox.Show("请不要再删了,都删完了!^_^"+i,"操作提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
+				MessageBox.Show("请不要再删了,都删完了!^_^"+itemNumber,"操作提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 			}
 		}
 		
@@ -387,7 +387,7 @@ namespace LJ_QuestionnaireSystem
 					//插入到存储中
 					string strInTStorSql="Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values("+
 						" '"+TRichTitleText.Text.Trim().Replace("'","''")+"',"+
-						"'"+TCombBtn.SelectedItem.ToString().Trim()+"','"+itemCont.Replace("'","''")+"')";
+						"'"+TCombBox.SelectedItem.ToString().Trim()+"','"+itemCont.Replace("'","''")+"')";
 
 					//执行插入题目库语句
 					dboperate.ExcuteSql(strInTStorSql);
@@ -401,13 +401,13 @@ namespace LJ_QuestionnaireSystem
 				#region 修改题目相关信息
 
 				//取得问卷的编号
-				int sid=Convert.ToInt32(SCombBtn.SelectedValue);
+				int sid=Convert.ToInt32(SCombBox.SelectedValue);
 
 				//取得本题的类型
-				string Ctitle_Type=TCombBtn.SelectedIndex.ToString();
+				string Ctitle_Type=TCombBox.SelectedIndex.ToString();
 
 				//取得题目标题
-				string Ctitle_Content=TRichTitleText.Text.Trim()+"("+TCombBtn.SelectedItem.ToString()+")";
+				string Ctitle_Content=TRichTitleText.Text.Trim()+"("+TCombBox.SelectedItem.ToString()+")";
 				
 				//修改题目
 				string strCInTStq="Update Lj_Title Set Title_Content='"+Ctitle_Content.Replace("'","''")+"',Title_Type='"+Ctitle_Type+"'"+
@@ -473,13 +473,13 @@ namespace LJ_QuestionnaireSystem
 		{
 			string strsql="Select id,Survey_Name From Lj_Survey";
 			DataTable cdtable=dboperate.GetDataTable(strsql);
-			SCombBtn.DataSource=cdtable;
-			SCombBtn.DisplayMember="Survey_Name";
-			SCombBtn.ValueMember="id";
+			SCombBox.DataSource=cdtable;
+			SCombBox.DisplayMember="Survey_Name";
+			SCombBox.ValueMember="id";
 			string strnamesql="Select Survey_Name From Lj_Survey Where id="+sid;
 			// Shows the current questionnaire's name. SelectedValue, which is read when saving,
 			// depends on the combo matching that name in the bound list.
-			SCombBtn.Text=dboperate.ExcuteStrScrSql(strnamesql);
+			SCombBox.Text=dboperate.ExcuteStrScrSql(strnamesql);
 		}
 
 		/// <summary>
@@ -487,8 +487,8 @@ namespace LJ_QuestionnaireSystem
 		/// </summary>
 		private void BindTComb(int tid)
 		{
-			TCombBtn.Items.Add("单选题");
-			TCombBtn.Items.Add("多选题");
+			TCombBox.Items.Add("单选题");
+			TCombBox.Items.Add("多选题");
 			//绑定题目信息
 			string strTsql="Select Title_Content,Title_Type From Lj_Title Where id="+tid;
 			DataTable mysource=dboperate.GetDataTable(strTsql);
@@ -498,11 +498,11 @@ namespace LJ_QuestionnaireSystem
 				string TType=mysource.Rows[0][1].ToString();
 				if(TType=="0")
 				{
-					TCombBtn.Text="单选题";
+					TCombBox.Text="单选题";
 				}
 				else
 				{
-					TCombBtn.Text="多选题";
+					TCombBox.Text="多选题";
 				}
 
 				//显示标题

@@ -13,7 +13,7 @@ namespace LJ_QuestionnaireSystem
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		int i=0;
+		int itemNumber=0;
 		//数据访问类
 		DbOperate dboperate = new DbOperate();
 		private System.Windows.Forms.Label label1;
@@ -26,7 +26,7 @@ namespace LJ_QuestionnaireSystem
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.FlowLayoutPanel TItemContPanel;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.ComboBox TCombBtn;
+		private System.Windows.Forms.ComboBox TCombBox;
 		private System.Windows.Forms.RichTextBox TRichTitleText;
 
 		//题库中题目的编号
@@ -40,8 +40,8 @@ namespace LJ_QuestionnaireSystem
 			InitializeComponent();
 
 			titleId=id;
-			TCombBtn.Items.Add("单选题");
-			TCombBtn.Items.Add("多选题");
+			TCombBox.Items.Add("单选题");
+			TCombBox.Items.Add("多选题");
 
 			//绑定题目信息
 			string strsql="Select TitleSt_Title,TitleSt_Type,TitleSt_TRContent From Lj_TitleStorage Where id=?";
@@ -49,7 +49,7 @@ namespace LJ_QuestionnaireSystem
 			if(mysource.Rows.Count>0)
 			{
 				TRichTitleText.Text=mysource.Rows[0][0].ToString();
-				TCombBtn.SelectedIndex=mysource.Rows[0][1].ToString()=="多选题"?1:0;
+				TCombBox.SelectedIndex=mysource.Rows[0][1].ToString()=="多选题"?1:0;
 				string[] items=mysource.Rows[0][2].ToString().Split(',');
 				for(int i=0;i<items.Length;i++)
 				{
@@ -94,7 +94,7 @@ namespace LJ_QuestionnaireSystem
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.TItemContPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.label4 = new System.Windows.Forms.Label();
-			this.TCombBtn = new System.Windows.Forms.ComboBox();
+			this.TCombBox = new System.Windows.Forms.ComboBox();
 			this.TRichTitleText = new System.Windows.Forms.RichTextBox();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
@@ -205,14 +205,14 @@ namespace LJ_QuestionnaireSystem
 			this.label4.TabIndex = 46;
 			this.label4.Text = "备选项：";
 			// 
-			// TCombBtn
+			// TCombBox
 			// 
-			this.TCombBtn.FormattingEnabled = true;
-			this.TCombBtn.Location = new System.Drawing.Point(98, 47);
-			this.TCombBtn.Name = "TCombBtn";
-			this.TCombBtn.Size = new System.Drawing.Size(152, 20);
-			this.TCombBtn.TabIndex = 59;
-			this.TCombBtn.Text = "请选择题目类型";
+			this.TCombBox.FormattingEnabled = true;
+			this.TCombBox.Location = new System.Drawing.Point(98, 47);
+			this.TCombBox.Name = "TCombBox";
+			this.TCombBox.Size = new System.Drawing.Size(152, 20);
+			this.TCombBox.TabIndex = 59;
+			this.TCombBox.Text = "请选择题目类型";
 			// 
 			// TRichTitleText
 			// 
@@ -229,7 +229,7 @@ namespace LJ_QuestionnaireSystem
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
 			this.ClientSize = new System.Drawing.Size(490, 415);
-			this.Controls.Add(this.TCombBtn);
+			this.Controls.Add(this.TCombBox);
 			this.Controls.Add(this.TRichTitleText);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.TCancelBtn);
@@ -259,7 +259,7 @@ namespace LJ_QuestionnaireSystem
 		private void TitleStModify_Load(object sender, System.EventArgs e)
 		{
 			//初始化添加选项计数器
-			i=TItemContPanel.Controls.Count+1;
+			itemNumber=TItemContPanel.Controls.Count+1;
 		}
 
 		/// <summary>
@@ -270,9 +270,9 @@ namespace LJ_QuestionnaireSystem
 			TextBox SItemText=new TextBox();
 			SItemText.Width=342;
 			SItemText.Height=21;
-			SItemText.Text="("+i.ToString()+").";
+			SItemText.Text="("+itemNumber.ToString()+").";
 			TItemContPanel.Controls.Add(SItemText);
-			i++;
+			itemNumber++;
 		}
 
 		/// <summary>
@@ -284,7 +284,7 @@ namespace LJ_QuestionnaireSystem
 			if(delCount>=0)
 			{
 				TItemContPanel.Controls.RemoveAt(delCount);
-				i--;
+				itemNumber--;
 			}
 			else
 			{
@@ -324,7 +324,7 @@ namespace LJ_QuestionnaireSystem
 				return;
 			}
 			string strsql="Update Lj_TitleStorage Set TitleSt_Title=?,TitleSt_Type=?,TitleSt_TRContent=? Where id=?";
-			if(dboperate.ExcuteIntSql(strsql,TRichTitleText.Text.Trim(),TCombBtn.SelectedItem.ToString(),GetItemContent(),titleId)>0)
+			if(dboperate.ExcuteIntSql(strsql,TRichTitleText.Text.Trim(),TCombBox.SelectedItem.ToString(),GetItemContent(),titleId)>0)
 			{
 				MessageBox.Show("修改题目成功！请刷新相关列表！","操作提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.Close();

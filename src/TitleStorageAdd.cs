@@ -13,7 +13,7 @@ namespace LJ_QuestionnaireSystem
 		/// </summary>
 		private System.ComponentModel.IContainer components = null;
 
-		int i=0;
+		int itemNumber=0;
 		//数据访问类
 		DbOperate dboperate = new DbOperate();
 		private System.Windows.Forms.Label label1;
@@ -26,7 +26,7 @@ namespace LJ_QuestionnaireSystem
 		private System.Windows.Forms.Panel panel1;
 		private System.Windows.Forms.FlowLayoutPanel TItemContPanel;
 		private System.Windows.Forms.Label label4;
-		private System.Windows.Forms.ComboBox TCombBtn;
+		private System.Windows.Forms.ComboBox TCombBox;
 		private System.Windows.Forms.RichTextBox TRichTitleText;
 
 		public TitleStorageAdd()
@@ -36,9 +36,9 @@ namespace LJ_QuestionnaireSystem
 			//
 			InitializeComponent();
 
-			TCombBtn.Items.Add("单选题");
-			TCombBtn.Items.Add("多选题");
-			TCombBtn.SelectedIndex=0;
+			TCombBox.Items.Add("单选题");
+			TCombBox.Items.Add("多选题");
+			TCombBox.SelectedIndex=0;
 		}
 
 		/// <summary>
@@ -73,7 +73,7 @@ namespace LJ_QuestionnaireSystem
 			this.panel1 = new System.Windows.Forms.Panel();
 			this.TItemContPanel = new System.Windows.Forms.FlowLayoutPanel();
 			this.label4 = new System.Windows.Forms.Label();
-			this.TCombBtn = new System.Windows.Forms.ComboBox();
+			this.TCombBox = new System.Windows.Forms.ComboBox();
 			this.TRichTitleText = new System.Windows.Forms.RichTextBox();
 			this.panel1.SuspendLayout();
 			this.SuspendLayout();
@@ -184,14 +184,14 @@ namespace LJ_QuestionnaireSystem
 			this.label4.TabIndex = 46;
 			this.label4.Text = "备选项：";
 			// 
-			// TCombBtn
+			// TCombBox
 			// 
-			this.TCombBtn.FormattingEnabled = true;
-			this.TCombBtn.Location = new System.Drawing.Point(98, 47);
-			this.TCombBtn.Name = "TCombBtn";
-			this.TCombBtn.Size = new System.Drawing.Size(152, 20);
-			this.TCombBtn.TabIndex = 59;
-			this.TCombBtn.Text = "请选择题目类型";
+			this.TCombBox.FormattingEnabled = true;
+			this.TCombBox.Location = new System.Drawing.Point(98, 47);
+			this.TCombBox.Name = "TCombBox";
+			this.TCombBox.Size = new System.Drawing.Size(152, 20);
+			this.TCombBox.TabIndex = 59;
+			this.TCombBox.Text = "请选择题目类型";
 			// 
 			// TRichTitleText
 			// 
@@ -208,7 +208,7 @@ namespace LJ_QuestionnaireSystem
 			this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
 			this.AutoScroll = true;
 			this.ClientSize = new System.Drawing.Size(490, 415);
-			this.Controls.Add(this.TCombBtn);
+			this.Controls.Add(this.TCombBox);
 			this.Controls.Add(this.TRichTitleText);
 			this.Controls.Add(this.label1);
 			this.Controls.Add(this.TCancelBtn);
@@ -238,7 +238,7 @@ namespace LJ_QuestionnaireSystem
 		private void TitleStorageAdd_Load(object sender, System.EventArgs e)
 		{
 			//初始化添加选项计数器
-			i=TItemContPanel.Controls.Count+1;
+			itemNumber=TItemContPanel.Controls.Count+1;
 		}
 
 		/// <summary>
@@ -249,9 +249,9 @@ namespace LJ_QuestionnaireSystem
 			TextBox SItemText=new TextBox();
 			SItemText.Width=342;
 			SItemText.Height=21;
-			SItemText.Text="("+i.ToString()+").";
+			SItemText.Text="("+itemNumber.ToString()+").";
 			TItemContPanel.Controls.Add(SItemText);
-			i++;
+			itemNumber++;
 		}
 
 		/// <summary>
@@ -263,7 +263,7 @@ namespace LJ_QuestionnaireSystem
 			if(delCount>=0)
 			{
 				TItemContPanel.Controls.RemoveAt(delCount);
-				i--;
+				itemNumber--;
 			}
 			else
 			{
@@ -303,7 +303,7 @@ namespace LJ_QuestionnaireSystem
 				return;
 			}
 			string strsql="Insert Into Lj_TitleStorage(TitleSt_Title,TitleSt_Type,TitleSt_TRContent) Values(?,?,?)";
-			if(dboperate.ExcuteIntSql(strsql,TRichTitleText.Text.Trim(),TCombBtn.SelectedItem.ToString(),GetItemContent())>0)
+			if(dboperate.ExcuteIntSql(strsql,TRichTitleText.Text.Trim(),TCombBox.SelectedItem.ToString(),GetItemContent())>0)
 			{
 				MessageBox.Show("添加题目成功！请刷新相关列表！","操作提示",MessageBoxButtons.OK,MessageBoxIcon.Asterisk);
 				this.Close();

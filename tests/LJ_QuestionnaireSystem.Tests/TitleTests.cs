@@ -15,7 +15,7 @@ namespace LJ_QuestionnaireSystem.Tests
         private static void Fill(Form form, string title, int type, params string[] options)
         {
             Ui.Type(form, "TRichTitleText", title);
-            Ui.Find<ComboBox>(form, "TCombBtn").SelectedIndex = type;
+            Ui.Find<ComboBox>(form, "TCombBox").SelectedIndex = type;
             FlowLayoutPanel panel = Ui.Find<FlowLayoutPanel>(form, "TItemContPanel");
             while (panel.Controls.Count > 0) Ui.Click(form, "TSItemSubBtn");
             foreach (string option in options)
@@ -35,7 +35,7 @@ namespace LJ_QuestionnaireSystem.Tests
                 SurveyManage manage = ui.Show(new SurveyManage());
                 ui.Windows.Enqueue(form =>
                 {
-                    Assert.Equal("满意度调查", Ui.Find<ComboBox>(form, "SCombBtn").Text);
+                    Assert.Equal("满意度调查", Ui.Find<ComboBox>(form, "SCombBox").Text);
                     Ui.Click(form, "TSItemAddBtn");
                     Assert.Equal("(1).", Ui.Find<FlowLayoutPanel>(form, "TItemContPanel").Controls[0].Text);
                     Fill(form, "您的年级", 0, "大一", "大二");
