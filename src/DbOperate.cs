@@ -84,7 +84,7 @@ namespace LJ_QuestionnaireSystem
         /// <summary>
         /// 在导入合并的数据库(DataBase/1.mdb)上查询
         /// </summary>
-        public DataTable GetTable(string sql)
+        public DataTable GetUniteDataTable(string sql)
         {
             return Run(UniteDbFile, sql, new object[0], cmd => Fill(cmd, 0, 0));
         }
@@ -92,7 +92,7 @@ namespace LJ_QuestionnaireSystem
         /// <summary>
         /// 在导入合并的数据库(DataBase/1.mdb)上取第一行第一列的整数值，无结果时为 0
         /// </summary>
-        public int ExcueteIntSql(string sql)
+        public int ExcuteUniteScrSql(string sql)
         {
             return Run(UniteDbFile, sql, new object[0], cmd => ToInt(cmd.ExecuteScalar()));
         }

@@ -136,7 +136,7 @@ namespace LJ_QuestionnaireSystem
             // only the one picked in the combo box.
             if (AllStatChBox.Checked == true)
             {
-                DataTable dt = dboperate.GetTable("Select id From Lj_Survey");
+                DataTable dt = dboperate.GetUniteDataTable("Select id From Lj_Survey");
                 // An empty survey table leaves the button enabled so the user can retry after
                 // picking another file.
                 if (dt.Rows.Count > 0)
@@ -148,15 +148,15 @@ namespace LJ_QuestionnaireSystem
                     //**********
                     string SelectSql = "";
                     string UpdateSql = "";
-                    int korw = 0;//用于定义成功更新的结果总数量
+                    int mergedCount = 0;//用于定义成功更新的结果总数量
                     //**********
 
-                    for (int qqq = 0; qqq < dt.Rows.Count; qqq++)//的确是一个问题一个问题的更新记录，当遇到拥有较大数量的问题时，合并的速度会稍微慢些
+                    for (int surveyIndex = 0; surveyIndex < dt.Rows.Count; surveyIndex++)//的确是一个问题一个问题的更新记录，当遇到拥有较大数量的问题时，合并的速度会稍微慢些
                     {
                         // Answer rows are read one survey at a time, keyed by the id taken from
                         // Lj_Survey.
-                        SelectSql = "Select Result_Sid,Result_Tid,Result_Content,Result_Count From Lj_Result Where Result_Sid=" + Convert.ToInt32(dt.Rows[qqq][0]);
-                        DataTable dtrow = dboperate.GetTable(SelectSql);
+                        SelectSql = "Select Result_Sid,Result_Tid,Result_Content,Result_Count From Lj_Result Where Result_Sid=" + Convert.ToInt32(dt.Rows[surveyIndex][0]);
+                        DataTable dtrow = dboperate.GetUniteDataTable(SelectSql);
                         int num = 0;//用于定义成功更新的结果数量
                         if (dtrow.Rows.Count > 0)
                         {
@@ -183,18 +183,18 @@ namespace LJ_QuestionnaireSystem
                             // was merged for that survey.
                             if (num > 0)
                             {
-                                int surveycount = dboperate.ExcueteIntSql("Select Survey_Count From Lj_Survey Where id=" + Convert.ToInt32(dt.Rows[qqq][0]));
-                                string SurveyUpdateSql = "Update Lj_Survey Set Survey_Count=Survey_Count+" + surveycount + " Where id=" + Convert.ToInt32(dt.Rows[qqq][0]);
+                                int surveycount = dboperate.ExcuteUniteScrSql("Select Survey_Count From Lj_Survey Where id=" + Convert.ToInt32(dt.Rows[surveyIndex][0]));
+                                string SurveyUpdateSql = "Update Lj_Survey Set Survey_Count=Survey_Count+" + surveycount + " Where id=" + Convert.ToInt32(dt.Rows[surveyIndex][0]);
                                 dboperate.ExcuteSql(SurveyUpdateSql);
                             }
                         }
-                        // korw sums merged rows over all surveys; a single survey with any merged
+                        // mergedCount sums merged rows over all surveys; a single survey with any merged
                         // row makes the whole run report success.
-                        korw += num;
+                        mergedCount += num;
                     }
 
                     //结果的提醒
-                    if (korw > 0)
+                    if (mergedCount > 0)
                     {
                         SureUniteBtn.Text = "合并成功";
                         CancelBtn.Enabled = true;
@@ -236,7 +236,7 @@ namespace LJ_QuestionnaireSystem
                 {
                     //首先找得到 
                     string SelectSql = "Select Result_Sid,Result_Tid,Result_Content,Result_Count From Lj_Result Where Result_Sid=" + Sid;
-                    DataTable dtrow = dboperate.GetTable(SelectSql);
+                    DataTable dtrow = dboperate.GetUniteDataTable(SelectSql);
                     if (dtrow.Rows.Count > 0)
                     {
                         SureUniteBtn.Text = "正在合并……";
@@ -248,11 +248,9 @@ namespace LJ_QuestionnaireSystem
                         //**********
                         proBar.Visible = true;
                         proBar.Minimum = 0;
-                        // Here korw holds the row count, not a success total as in the all-surveys
-                        // branch.
-                        int korw = dtrow.Rows.Count;
-                        proBar.Maximum = korw;
-                        for (int i = 0; i < korw; i++)//更新记录
+                        int rowCount = dtrow.Rows.Count;
+                        proBar.Maximum = rowCount;
+                        for (int i = 0; i < rowCount; i++)//更新记录
                         {
                             // Same merge as the all-surveys branch: a row counts only when the
                             // update reports at least one affected row, so num stays 0 when no
@@ -268,7 +266,7 @@ namespace LJ_QuestionnaireSystem
                         {
                             SureUniteBtn.Text = "合并成功";
                             CancelBtn.Enabled = true;
-                            int surveycount = dboperate.ExcueteIntSql("Select Survey_Count From Lj_Survey Where id=" + Sid);
+                            int surveycount = dboperate.ExcuteUniteScrSql("Select Survey_Count From Lj_Survey Where id=" + Sid);
                             string SurveyUpdateSql = "Update Lj_Survey Set Survey_Count=Survey_Count+" + surveycount + " Where id=" + Sid;
                             dboperate.ExcuteSql(SurveyUpdateSql);
                             MessageBox.Show("合并成功，请刷新相应列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
