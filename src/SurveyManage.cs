@@ -273,8 +273,8 @@ namespace LJ_QuestionnaireSystem
             // pageSize.
             DataTable dt = dboperate.GetPageDataTable(sql, pre, pageSize);
 
-            string onlyForIdSql = "Select Count(*) From Lj_Survey";
-            allRecords = dboperate.ExcuteScrSql(onlyForIdSql);
+            string countSql = "Select Count(*) From Lj_Survey";
+            allRecords = dboperate.ExcuteScrSql(countSql);
 
             // Page count is the total rows divided by pageSize, rounded up. For example, 61 rows
             // gives 3 pages, 60 rows gives 2, and 0 rows still gives 1 page.

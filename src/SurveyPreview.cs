@@ -327,11 +327,11 @@ namespace LJ_QuestionnaireSystem
                     // Rows 1–3 hold the survey information, so question content starts on row 4.
                     Microsoft.Office.Interop.Excel.Range range = excelapp.get_Range(worksheet.Cells[relRow, 1], worksheet.Cells[relRow, 1]);
                     range.Select();
-                    int relGLval = listviewname.Groups.Count;
+                    int groupCount = listviewname.Groups.Count;
                     try
                     {
                         // The loop counts from 1, so the group index is i - 1.
-                        for (int i = 1; i <= relGLval; i++)
+                        for (int i = 1; i <= groupCount; i++)
                         {
                             worksheet.Cells[relRow, 1] = listviewname.Groups[i - 1].Header;
                             relRow++;
@@ -374,15 +374,15 @@ namespace LJ_QuestionnaireSystem
                     range.Font.Size = 14;
                     range.Font.Bold = true;
                     range.HorizontalAlignment = Microsoft.Office.Interop.Excel.XlHAlign.xlHAlignCenter;
-                    int tileploc = 4;  //用来动态指记录题目在EXCEL中的位置
+                    int titleRow = 4;  //用来动态指记录题目在EXCEL中的位置
                     for (int j = 0; j < listviewname.Groups.Count; j++)
                     {
                         // Each question takes one header row plus one row per option, so this
                         // jumps to the next question's header row. For example, a first question
                         // with 3 options has its header on row 4 and options on rows 5–7, so the
                         // next header is at 4 + 3 + 1 = 8.
-                        tileploc += listviewname.Groups[j].Items.Count + 1;
-                        range = excelapp.get_Range(worksheet.Cells[tileploc, 1], worksheet.Cells[tileploc, 1]);
+                        titleRow += listviewname.Groups[j].Items.Count + 1;
+                        range = excelapp.get_Range(worksheet.Cells[titleRow, 1], worksheet.Cells[titleRow, 1]);
                         range.Font.Name = "宋体";
                         range.Font.Size = 14;
                         range.Font.Bold = true;

@@ -227,8 +227,8 @@ namespace LJ_QuestionnaireSystem
                                 {
                                     if (MessageBox.Show("此题还没有存入题库，是否将其存入题库后再删除？", "操作提示", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                                     {
-                                        string srt = "Select Result_Content From Lj_Result Where Result_tid=" + Convert.ToInt32(tid) + "";
-                                        DataTable dtResult = dboperate.GetDataTable(srt);
+                                        string resultSql = "Select Result_Content From Lj_Result Where Result_tid=" + Convert.ToInt32(tid) + "";
+                                        DataTable dtResult = dboperate.GetDataTable(resultSql);
                                         string cont = "";
                                         string joinr = "";
                                         if (dtResult.Rows.Count > 0)
@@ -256,8 +256,8 @@ namespace LJ_QuestionnaireSystem
                                             {
                                                 dboperate.ExcuteSql(dRSql);
 
-                                                string evaluateSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
-                                                dboperate.ExcuteSql(evaluateSql);
+                                                string titleCountSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
+                                                dboperate.ExcuteSql(titleCountSql);
 
                                                 MessageBox.Show("插入题库、删除成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -286,8 +286,8 @@ namespace LJ_QuestionnaireSystem
 
                                             // The survey's stored question count is kept in step
                                             // with the rows removed.
-                                            string evaluateSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
-                                            dboperate.ExcuteSql(evaluateSql);
+                                            string titleCountSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
+                                            dboperate.ExcuteSql(titleCountSql);
 
                                             MessageBox.Show("删除成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 
@@ -311,8 +311,8 @@ namespace LJ_QuestionnaireSystem
                                     {
                                         dboperate.ExcuteSql(dRSql);
 
-                                        string evaluateSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
-                                        dboperate.ExcuteSql(evaluateSql);
+                                        string titleCountSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount-1 Where id=" + pid + "";
+                                        dboperate.ExcuteSql(titleCountSql);
 
                                         MessageBox.Show("删除成功！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                                         TMaDataGView.DataSource = null;
@@ -447,9 +447,9 @@ namespace LJ_QuestionnaireSystem
             // pre is a row offset (0, 30, 60...), not a page number, and results follow
             // title_order so the offsets line up with the up and down moves.
             DataTable dt = dboperate.GetPageDataTable( strSql,pre,pageSize);
-            string PageAllrecorditem = "Select Count(t.id) From Lj_Title as t ,Lj_survey as s ";
-            PageAllrecorditem += " Where t.Title_sid=s.id and s.id=" + Convert.ToInt32(sid) + "";
-            allRecords = dboperate.ExcuteScrSql(PageAllrecorditem);
+            string allRecordsSql = "Select Count(t.id) From Lj_Title as t ,Lj_survey as s ";
+            allRecordsSql += " Where t.Title_sid=s.id and s.id=" + Convert.ToInt32(sid) + "";
+            allRecords = dboperate.ExcuteScrSql(allRecordsSql);
             // Page count is the ceiling of allRecords / pageSize, e.g. 61 records at 30 per page
             // gives 3 pages, 60 gives 2. Zero to 30 records all give 1, so an empty survey still
             // reports one page.
@@ -488,14 +488,14 @@ namespace LJ_QuestionnaireSystem
                         TMaDataGView[7, i].Value = "多选题";
                     }
 
-                    string type1 = dt.Rows[i][3].ToString();
+                    string isAddTSt = dt.Rows[i][3].ToString();
                     // In title_IsAddTSt, 0 means already stored in the bank and 1 means not yet
                     // stored.
-                    if (type1 == "0")
+                    if (isAddTSt == "0")
                     {
                         TMaDataGView[8, i].Value = "已经存入题库";
                     }
-                    if (type1 == "1")
+                    if (isAddTSt == "1")
                     {
                         TMaDataGView[8, i].Value = "还未存入题库";
                     }

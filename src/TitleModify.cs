@@ -410,9 +410,9 @@ namespace LJ_QuestionnaireSystem
 				string Ctitle_Content=TRichTitleText.Text.Trim()+"("+TCombBox.SelectedItem.ToString()+")";
 				
 				//修改题目
-				string strCInTStq="Update Lj_Title Set Title_Content='"+Ctitle_Content.Replace("'","''")+"',Title_Type='"+Ctitle_Type+"'"+
+				string strCUpTitleSql="Update Lj_Title Set Title_Content='"+Ctitle_Content.Replace("'","''")+"',Title_Type='"+Ctitle_Type+"'"+
 					" Where id="+titleId;
-				dboperate.ExcuteSql(strCInTStq);
+				dboperate.ExcuteSql(strCUpTitleSql);
 				#endregion
 
 				#region 删除原有的题目选项,并且重新插入选项
