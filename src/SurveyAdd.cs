@@ -318,7 +318,7 @@ namespace LJ_QuestionnaireSystem
 
 			IsExistSLab.Visible=false;
 
-			if(Convert.ToInt32(dboperate.ExcuteIntSql(strsql))>0)
+			if(dboperate.ExcuteIntSql(strsql)>0)
 			{
 				if(MessageBox.Show("添加成功！请刷新列表！是否继续添加？","操作提示",MessageBoxButtons.YesNo,MessageBoxIcon.Asterisk)==DialogResult.Yes)
 				{

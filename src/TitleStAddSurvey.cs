@@ -61,13 +61,12 @@ namespace LJ_QuestionnaireSystem
             }
             int sid = Convert.ToInt32(SurveyComBox.SelectedValue);
 
-            DbOperate db = new DbOperate();
             // The stored title text is the title followed by the type in parentheses, for example
             // "A" plus "单选题" gives "A(单选题)". Single quotes are doubled so the text can sit inside
             // the SQL literal. The duplicate check and the id lookup below use this same string.
             string ttcontent = (title + "(" + type + ")").Replace("'", "''");
             string sqlExist = "Select Count(*) From Lj_Title Where Title_Content='" + ttcontent + "' and Title_Sid=" + sid;
-            int exitsTt = db.ExcuteScrSql(sqlExist);
+            int exitsTt = dboperate.ExcuteScrSql(sqlExist);
             if (exitsTt > 0)
             {
                 MessageBox.Show("此题已存在于此卷中！请重新选择问卷！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -76,12 +75,12 @@ namespace LJ_QuestionnaireSystem
             {
                 string sql = "Insert Into Lj_Title(Title_Sid,Title_Content,Title_Type,Title_IsAddTSt)  Values(" + sid +
                              ",'" + ttcontent + "'," + qtype + ",0)";
-                if (db.ExcuteIntSql(sql) > 0)
+                if (dboperate.ExcuteIntSql(sql) > 0)
                 {
                     // The new title's id is found again by its text and survey. The duplicate
                     // check above keeps that pair unique within a survey.
                     string insql2 = "Select id From Lj_Title Where Title_Content='" + ttcontent + "' and Title_Sid=" + sid;
-                    int tid = db.ExcuteScrSql(insql2);
+                    int tid = dboperate.ExcuteScrSql(insql2);
 
                     string rsql = "";
                     // Answers arrive as one comma-separated string, and each piece becomes a
@@ -93,17 +92,17 @@ namespace LJ_QuestionnaireSystem
                         rsql = "";
                         rsql += "Insert Into Lj_Result(Result_Sid,Result_Tid,Result_Content) Values(" + sid + "," + tid +
                                ",'" + str[i].Replace("'", "''") + "')";
-                        db.ExcuteSql(rsql);
+                        dboperate.ExcuteSql(rsql);
                     }
 
                     // Title_Order is set to the title's own id, so BindTListBox lists titles in id
                     // order.
                     string sql2 = "Update Lj_Title Set Title_Order=" + tid + " Where id=" + tid;
-                    db.ExcuteSql(sql2);
+                    dboperate.ExcuteSql(sql2);
 
                     // The survey's stored title count is kept in step with the one title inserted.
                     string servSql = "Update Lj_Survey Set Survey_TitleCount=Survey_TitleCount+1 Where id=" + sid;
-                    db.ExcuteSql(servSql);
+                    dboperate.ExcuteSql(servSql);
 
                     MessageBox.Show("插入题目成功！请刷新相关列表！", "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                     this.Close();
@@ -127,7 +126,7 @@ namespace LJ_QuestionnaireSystem
         private void BindSurveyData()
         {
             string sql = "Select id,Survey_Name From Lj_Survey";
-            DataTable dt = (new DbOperate()).GetDataTable(sql);
+            DataTable dt = dboperate.GetDataTable(sql);
             // With no surveys the combo box stays unbound and the title list stays empty.
             if (dt.Rows.Count > 0)
             {

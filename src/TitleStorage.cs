@@ -42,26 +42,26 @@ namespace LJ_QuestionnaireSystem
             //获取题目的超链接
             DataGridViewLinkColumn myLinkCol = new DataGridViewLinkColumn();
             // Each link column joins the grid before its Text is set: under Mono the setter needs the grid.
-            TStorageGView.Columns.Add(myLinkCol as DataGridViewColumn);
+            TStorageGView.Columns.Add(myLinkCol);
             myLinkCol.Text = "查看题目";
             myLinkCol.Width = 60;
             // The link shows the column Text in every row instead of a cell value.
             myLinkCol.UseColumnTextForLinkValue = true;
             //添加题目编辑的超链接
             DataGridViewLinkColumn TEditCol = new DataGridViewLinkColumn();
-            TStorageGView.Columns.Add(TEditCol as DataGridViewColumn);
+            TStorageGView.Columns.Add(TEditCol);
             TEditCol.Text = "编辑题目";
             TEditCol.Width = 60;
             TEditCol.UseColumnTextForLinkValue = true;
             //插入到问卷的超链接
             DataGridViewLinkColumn TInsertCol = new DataGridViewLinkColumn();
-            TStorageGView.Columns.Add(TInsertCol as DataGridViewColumn);
+            TStorageGView.Columns.Add(TInsertCol);
             TInsertCol.Text = "插入到问卷";
             TInsertCol.Width = 72;
             TInsertCol.UseColumnTextForLinkValue = true;
             //删除题目的超链接
             DataGridViewLinkColumn TDeleteCol = new DataGridViewLinkColumn();
-            TStorageGView.Columns.Add(TDeleteCol as DataGridViewColumn);
+            TStorageGView.Columns.Add(TDeleteCol);
             TDeleteCol.Text = "删除";
             TDeleteCol.Width = 35;
             TDeleteCol.UseColumnTextForLinkValue = true;
@@ -241,8 +241,7 @@ namespace LJ_QuestionnaireSystem
         {
             // The offset is clamped at 0, so pressing previous on the first page rebinds page one.
             this.preIndex -= pageSize;
-            bool b = this.preIndex >= 0;
-            if (!b) this.preIndex = 0;
+            if (this.preIndex < 0) this.preIndex = 0;
             // DataSource is cleared before Columns.Clear so the bound columns are removed along
             // with the link columns.
             this.TStorageGView.DataSource = null;    //刷新DataGrid
@@ -250,8 +249,7 @@ namespace LJ_QuestionnaireSystem
             BindData(TMenuListBox.SelectedItem.ToString(), this.preIndex);
             // The page number is clamped at 1 to match the offset clamp above.
             record--;
-            b = this.record > 0;
-            if (!b)
+            if (this.record <= 0)
             {
                 record = 1;
             }
@@ -263,16 +261,14 @@ namespace LJ_QuestionnaireSystem
             // The offset must stay below allRecords. With 61 records, offset 60 plus 30 gives 90,
             // which is not below 61, so it returns to 60 and the last page is bound again.
             this.preIndex += pageSize;
-            bool bn = preIndex < allRecords;
-            if (!bn) preIndex -= pageSize;
+            if (preIndex >= allRecords) preIndex -= pageSize;
             this.TStorageGView.DataSource = null;     //刷新DataGrid
             this.TStorageGView.Columns.Clear();
             BindData(TMenuListBox.SelectedItem.ToString(), this.preIndex);
             // The page number is advanced separately from the offset and clamped to page, so the
             // label never shows more than the total.
             this.record++;
-            bn = record < this.page;
-            if (!bn)
+            if (record >= this.page)
             {
                 this.record = this.page;
             }
